@@ -1,0 +1,33 @@
+namespace App.Sizing
+{
+	using System;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// Основной запуск
+	/// </summary>
+	internal static class Program
+	{
+		/// <summary>
+		/// Запуск
+		/// </summary>
+		[MTAThread]
+		static void Main()
+		{
+			//Проверяем OSVersion
+			if(Environment.OSVersion.Platform == PlatformID.WinCE)
+			{
+				//Начало работы программы
+				Application.Run(new MainForm2());
+			}
+			else
+			{
+				//Ошибка при запуске
+				MessageBox.Show("Ошибка","Ошибка",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
+				// On any platform other than Windows CE no message loop has started, so Main
+				// returns and the process ends.
+				Application.Exit();
+			}
+		}
+	}
+}

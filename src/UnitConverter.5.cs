@@ -1,0 +1,34 @@
+namespace App.Sizing
+{
+    internal partial class UnitConverter
+    {
+        /// <summary>
+        /// One size per row, one system per column; this 8-by-8 shape must match the bounds checked
+        /// below.
+        /// </summary>
+        private static readonly string[,] SizeTable =
+        {
+            { "42", "8", "24", "36", "38", "XXL", "63-65", "89-92" },
+            { "44", "10", "26", "38", "40", "XS", "66-69", "93-96" },
+            { "46", "12", "28", "40", "42", "S", "70-74", "97-101" },
+            { "48", "14", "30", "42", "44", "M", "75-78", "102-104" },
+            { "50", "16", "32", "44", "46", "L", "79-83", "105-108" },
+            { "52", "18", "34", "46", "48", "XL", "83-89", "109-112" },
+            { "54", "20", "36", "48", "50", "XXL", "90-94", "113-117" },
+            { "56", "22", "38", "50", "52", "XXX", "95-97", "118-122" }
+        };
+
+        public string GetSizeRange(int group, int row, int column)
+        {
+            // Any index outside 0–7 returns the previous lastCode unchanged. Row 3, column 5 gives
+            // "M".
+            if (group >= 0 && group < 8
+                && row >= 0 && row < 8
+                && column >= 0 && column < 8)
+            {
+                lastCode = SizeTable[row, column];
+            }
+            return lastCode;
+        }
+    }
+}
