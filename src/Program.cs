@@ -15,7 +15,9 @@ namespace App.Sizing
 		static void Main()
 		{
 			//Проверяем OSVersion
-			if(Environment.OSVersion.Platform == PlatformID.WinCE)
+			if(Environment.OSVersion.Platform == PlatformID.WinCE
+				|| Environment.OSVersion.Platform == PlatformID.Win32NT
+				|| Environment.OSVersion.Platform == PlatformID.Unix)
 			{
 				//Начало работы программы
 				Application.Run(new MainForm2());
@@ -24,8 +26,8 @@ namespace App.Sizing
 			{
 				//Ошибка при запуске
 				MessageBox.Show("Ошибка","Ошибка",MessageBoxButtons.OK,MessageBoxIcon.Error,MessageBoxDefaultButton.Button1);
-				// On any platform other than Windows CE no message loop has started, so Main
-				// returns and the process ends.
+				// On any other platform no message loop has started, so Main returns and the
+				// process ends.
 				Application.Exit();
 			}
 		}

@@ -84,12 +84,12 @@ namespace App.Sizing
 								sizeComboBox.Items.Add("36");
 								sizeComboBox.Items.Add("38");
 								sizeComboBox.Items.Add("40");
+								sizeComboBox.Items.Add("42");
+								sizeComboBox.Items.Add("44");
+								sizeComboBox.Items.Add("46");
 								sizeComboBox.Items.Add("48");
 								sizeComboBox.Items.Add("50");
 								sizeComboBox.Items.Add("52");
-								sizeComboBox.Items.Add("54");
-								sizeComboBox.Items.Add("56");
-								sizeComboBox.Items.Add("58");
 								break;
 							case 3:
 								sizeComboBox.Items.Clear();

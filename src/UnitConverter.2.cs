@@ -12,32 +12,8 @@ namespace App.Sizing
 	/// ConvertFromCarats. Adding or reordering a target means changing the matching case in every
 	/// method.
 	/// </summary>
-	internal class UnitConverter
+	internal partial class UnitConverter
 	{
-		/// <summary>
-		/// Holds the value of the last conversion. An index with no case leaves it untouched. So an
-		/// unknown or negative targetUnit returns whatever the previous call on this instance
-		/// produced, or 0 on a new instance.
-		/// </summary>
-		private double result;
-
-		private ConverterHelper parser = new ConverterHelper();
-
-		private double inputValue;
-
-		private ErrorReporter errorHandler = new ErrorReporter();
-
-		/// <summary>
-		/// Scratch text rebuilt on every call. All calls on one instance share it together with
-		/// result, inputValue and decimalSeparator, so two overlapping calls on one instance
-		/// overwrite each other's values.
-		/// </summary>
-		private string conversionText;
-
-		private string divisorText;
-
-		private string decimalSeparator;
-
 		/// <summary>
 		/// Converts from a 28.35 g unit. Each case first goes to grams and then divides by the
 		/// target's size in grams. Example: 16 at index 11 gives 16 * 28.35 / 453.6 = 1.

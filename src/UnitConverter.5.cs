@@ -30,5 +30,40 @@ namespace App.Sizing
             }
             return lastCode;
         }
+
+        /// <summary>
+        /// Women's clothing: one row per size step (Russian 40 to 58), one column per system in
+        /// the order Russia/Ukraine, USA, Germany, France, Italy, England.
+        /// </summary>
+        private static readonly string[,] WomenSizeTable =
+        {
+            { "40", "-", "-", "-", "-", "-" },
+            { "42", "-", "36", "38", "40", "8" },
+            { "44", "8", "38", "40", "42", "10" },
+            { "46", "10", "40", "42", "44", "12" },
+            { "48", "12", "42", "44", "46", "14" },
+            { "50", "14", "44", "46", "48", "16" },
+            { "52", "16", "46", "48", "50", "18" },
+            { "54", "18", "48", "50", "52", "-" },
+            { "56", "20", "50", "52", "-", "-" },
+            { "58", "22", "52", "-", "-", "-" }
+        };
+
+        /// <summary>
+        /// The table row of the first size in each system's list.
+        /// </summary>
+        private static readonly int[] WomenSizeOffset = { 0, 2, 1, 1, 1, 1 };
+
+        public string GetCode(int from, int row, int to)
+        {
+            // Any index outside the table returns the previous lastCode unchanged.
+            if (from >= 0 && from < 6
+                && to >= 0 && to < 6
+                && row >= 0 && row + WomenSizeOffset[from] < 10)
+            {
+                lastCode = WomenSizeTable[row + WomenSizeOffset[from], to];
+            }
+            return lastCode;
+        }
     }
 }

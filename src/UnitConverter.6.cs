@@ -5,16 +5,8 @@ namespace App.Sizing
     /// three methods use separate tables with their own ranges and their own meaning for each row
     /// index. All three store their result in one shared field before returning it.
     /// </summary>
-    internal class UnitConverter
+    internal partial class UnitConverter
     {
-        /// <summary>
-        /// Shared by all three lookups and never cleared. A call whose group, row or standard
-        /// matches no case leaves this field untouched. That call then returns whatever the last
-        /// matching lookup on this instance stored, from any of the three methods, or null if none
-        /// has matched yet. Calls on one instance from more than one thread also share this value.
-        /// </summary>
-        private string lastCode;
-
         /// <summary>
         /// Returns the display text for one size row of a product group in the requested standard.
         /// Valid ranges are group 0 to 4, standard 0 to 4, and row 0 to 7, except group 3, which

@@ -7,15 +7,8 @@ namespace App.Sizing
      /// column. Results are plain string literals. "-" is a stored value meaning the table has no
      /// entry for that cell; it is not an error signal.
      /// </summary>
-     class UnitConverter
+     partial class UnitConverter
     {
-        /// <summary>
-        /// Shared by all three lookups and never reset. A call whose z, s or k matches no case
-        /// leaves it unchanged, so that call returns whatever the last matching call of any of the
-        /// three methods stored. If nothing has matched yet on this instance, it returns null.
-        /// </summary>
-        string lastCode;
-
         /// <summary>
         /// Returns the label for z, row s and column k. The existing comments name the columns: k 0
         /// RU, 1 AMERICAN, 2 ENG, 3 EURO, 4 MD. Valid k is 0 to 4. Valid s depends on z: 0–5 for z

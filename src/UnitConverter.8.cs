@@ -1668,6 +1668,54 @@ namespace App.Sizing
             return "";
         }
 
+        /// <summary>
+        /// Fills the licence state in AppSettings. The first run records its date and a new
+        /// product number in configPath + "/0001.dll"; the trial lasts 30 days from that date.
+        /// The marker that WriteMarkerFile writes makes the status "2", otherwise it is "1" while
+        /// days are left and "0" after. An unreadable record counts as an ended trial.
+        /// </summary>
+        public string CheckLicense(String z, String s, String k)
+        {
+            int number = 0;
+            int daysLeft = 0;
 
+            if (!Directory.Exists(configPath))
+            {
+                Directory.CreateDirectory(configPath);
+            }
+            String record = configPath + "/0001.dll";
+            if (!File.Exists(record))
+            {
+                StreamWriter writer = new StreamWriter(record);
+                writer.WriteLine(DateTime.Now.Ticks.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                writer.WriteLine(new Random().Next(10000000, 100000000).ToString());
+                writer.Flush();
+                writer.Close();
+            }
+            try
+            {
+                String[] lines = File.ReadAllLines(record);
+                DateTime firstRun = new DateTime(Convert.ToInt64(lines[0], System.Globalization.CultureInfo.InvariantCulture));
+                number = Convert.ToInt32(lines[1]);
+                daysLeft = Math.Max(0, 30 - (DateTime.Now.Date - firstRun.Date).Days);
+            }
+            catch { }
+
+            AppSettings.ActivationKey = number == 0 ? "" : number.ToString();
+            AppSettings.DaysLeft = daysLeft.ToString();
+            // 1 to 999999999: never 0, which is what an empty or unreadable key reads as.
+            AppSettings.KeyOffset = (int)((((long)number * 7919) + seedValue) % 999999999) + 1;
+
+            String marker = configPath + "/0000.dll";
+            if (File.Exists(marker) && File.ReadAllText(marker) == "_0000 ok")
+            {
+                AppSettings.LicenseStatus = "2";
+            }
+            else
+            {
+                AppSettings.LicenseStatus = daysLeft > 0 ? "1" : "0";
+            }
+            return "";
+        }
     }
 }

@@ -1,0 +1,118 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace App.Sizing
+{
+	/// <summary>
+	/// About screen: the program's name and version, and the way to the licence text.
+	/// </summary>
+	public class AboutForm : System.Windows.Forms.Form
+	{
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.MainMenu mainMenu;
+		private System.Windows.Forms.MenuItem closeMenuItem;
+		private System.Windows.Forms.MenuItem licenseMenuItem;
+		private System.Windows.Forms.PictureBox headerPictureBox;
+		private System.Windows.Forms.PictureBox footerPictureBox;
+		private System.Windows.Forms.Label nameLabel;
+
+		public AboutForm()
+		{
+			InitializeComponent();
+		}
+
+		private void closeMenuItem_Click (object sender, System.EventArgs e)
+		{
+			this.Close ();
+		}
+
+		private void licenseMenuItem_Click (object sender, System.EventArgs e)
+		{
+			MainForm4 form = new MainForm4 ();
+			form.ShowDialog ();
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AboutForm));
+			this.mainMenu = new System.Windows.Forms.MainMenu();
+			this.closeMenuItem = new System.Windows.Forms.MenuItem();
+			this.licenseMenuItem = new System.Windows.Forms.MenuItem();
+			this.headerPictureBox = new System.Windows.Forms.PictureBox();
+			this.footerPictureBox = new System.Windows.Forms.PictureBox();
+			this.nameLabel = new System.Windows.Forms.Label();
+			this.SuspendLayout();
+			// 
+			// mainMenu
+			// 
+			this.mainMenu.MenuItems.Add(this.closeMenuItem);
+			this.mainMenu.MenuItems.Add(this.licenseMenuItem);
+			// 
+			// closeMenuItem
+			// 
+			this.closeMenuItem.Text = "Закрыть";
+			this.closeMenuItem.Click += new System.EventHandler(this.closeMenuItem_Click);
+			// 
+			// licenseMenuItem
+			// 
+			this.licenseMenuItem.Text = "Лицензия";
+			this.licenseMenuItem.Click += new System.EventHandler(this.licenseMenuItem_Click);
+			// 
+			// headerPictureBox
+			// 
+			this.headerPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
+			this.headerPictureBox.Location = new System.Drawing.Point(0, 0);
+			this.headerPictureBox.Name = "pictureBox1";
+			this.headerPictureBox.Size = new System.Drawing.Size(240, 40);
+			// 
+			// footerPictureBox
+			// 
+			this.footerPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
+			this.footerPictureBox.Location = new System.Drawing.Point(0, 207);
+			this.footerPictureBox.Name = "pictureBox2";
+			this.footerPictureBox.Size = new System.Drawing.Size(240, 87);
+			// 
+			// nameLabel
+			// 
+			this.nameLabel.Location = new System.Drawing.Point(4, 100);
+			this.nameLabel.Name = "label1";
+			this.nameLabel.Size = new System.Drawing.Size(233, 40);
+			this.nameLabel.Text = "ObbeRex PDA Converter " + AppSettings.Version;
+			this.nameLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+			// 
+			// about
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(96f, 96f);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+			this.AutoScroll = true;
+			this.BackColor = System.Drawing.Color.White;
+			this.ClientSize = new System.Drawing.Size(240, 294);
+			this.ControlBox = false;
+			this.Controls.Add(this.nameLabel);
+			this.Controls.Add(this.footerPictureBox);
+			this.Controls.Add(this.headerPictureBox);
+			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+			this.Location = new System.Drawing.Point(0, 0);
+			this.Menu = this.mainMenu;
+			this.MinimizeBox = false;
+			this.Name = "about";
+			this.Text = "ObbeRex PDA Converter 1.0";
+			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}
