@@ -105,7 +105,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "28" + decimalSeparator + "35";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -214,7 +214,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "31" + decimalSeparator + "106";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -320,7 +320,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "453" + decimalSeparator + "6";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -426,7 +426,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "373" + decimalSeparator + "2";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -532,7 +532,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "1" + decimalSeparator + "772";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -638,7 +638,7 @@ namespace App.Sizing
 						break;
 					case 16:
 						conversionText = "3" + decimalSeparator + "89";
-						divisorText = "0" + decimalSeparator + "0000648";
+						divisorText = "0" + decimalSeparator + "0648";
 						result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText);
 						break;
 					case 17:
@@ -692,7 +692,7 @@ namespace App.Sizing
 						break;
 					case 4:
 						conversionText = "64" + decimalSeparator + "8";
-						result = inputValue * Convert.ToDouble(conversionText) / 5.08E+6;
+						result = inputValue * Convert.ToDouble(conversionText) / 5.08E+7;
 						break;
 					case 5:
 						conversionText = "64" + decimalSeparator + "8";
@@ -792,7 +792,7 @@ namespace App.Sizing
 						break;
 					case 4:
 						conversionText = "64" + decimalSeparator + "8";
-						result = inputValue * Convert.ToDouble(conversionText) / 5.08E+6;
+						result = inputValue * Convert.ToDouble(conversionText) / 5.08E+7;
 						break;
 					case 5:
 						conversionText = "64" + decimalSeparator + "8";
@@ -996,7 +996,7 @@ namespace App.Sizing
 						result = inputValue * 2.0E+2 / 1.0E+8;
 						break;
 					case 4:
-						result = inputValue * 2.0E+2 / 5.08E+6;
+						result = inputValue * 2.0E+2 / 5.08E+7;
 						break;
 					case 5:
 						result = inputValue * 2.0E+2 / 4.536E+7;

@@ -62,10 +62,10 @@ namespace App.Sizing
                     case 1: { result = inputValue; } break;
                     case 2: { result = inputValue * 100; } break;
                     case 3: { result = inputValue * 1000; } break;
-                    case 4: { result = inputValue / 10668; } break;
+                    case 4: { result = inputValue / 1066.8; } break;
                     case 5: { conversionText = "0" + decimalSeparator + "0254"; result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 6: { conversionText = "0" + decimalSeparator + "3048"; result = inputValue * Convert.ToDouble(conversionText); } break;
-                    case 7: { conversionText = "0" + decimalSeparator + "9144"; result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 6: { conversionText = "0" + decimalSeparator + "3048"; result = inputValue / Convert.ToDouble(conversionText); } break;
+                    case 7: { conversionText = "0" + decimalSeparator + "9144"; result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 8: { result = inputValue / 1609; } break;
                     case 9: { conversionText = "1852" + decimalSeparator + "2"; result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 10: { conversionText = "185" + decimalSeparator + "2";result = inputValue / Convert.ToDouble(conversionText); } break;
@@ -93,7 +93,7 @@ namespace App.Sizing
                     case 1: { result = inputValue / 100; } break;
                     case 2: { result = inputValue; } break;
                     case 3: { result = inputValue * 10; } break;
-                    case 4: { result = inputValue / 1066800; } break;
+                    case 4: { result = inputValue / 106680; } break;
                     case 5: { conversionText = "2" + decimalSeparator + "54";  result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 6: { conversionText = "30" + decimalSeparator + "48"; result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 7: { conversionText = "91" + decimalSeparator + "44"; result = inputValue / Convert.ToDouble(conversionText); } break;
@@ -125,7 +125,7 @@ namespace App.Sizing
                     case 1: { result = inputValue / 1000; } break;
                     case 2: { conversionText = "16" + decimalSeparator + "381"; result = inputValue / 10; } break;
                     case 3: { result = inputValue; } break;
-                    case 4: { result = inputValue / 10668000; } break;
+                    case 4: { result = inputValue / 1066800; } break;
                     case 5: { conversionText = "25" + decimalSeparator + "4";   result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 6: { conversionText = "304" + decimalSeparator + "8";  result = inputValue / Convert.ToDouble(conversionText); } break;
                     case 7: { conversionText = "914" + decimalSeparator + "4";  result = inputValue / Convert.ToDouble(conversionText); } break;
@@ -154,19 +154,19 @@ namespace App.Sizing
                 switch (unit)
                 {
                     case 0: { conversionText = "1" + decimalSeparator + "0668";                               result = inputValue * Convert.ToDouble(conversionText); } break;
-                    case 1: { conversionText = "1066" + decimalSeparator + "8";                               result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 2: { result = inputValue / 106680; } break;
-                    case 3: { result = inputValue / 1066800; } break;
+                    case 1: { conversionText = "1066" + decimalSeparator + "8";                               result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 2: { result = inputValue * 106680; } break;
+                    case 3: { result = inputValue * 1066800; } break;
                     case 4: { result = inputValue; } break;
                     // Both the multiplier and the divisor are read from separator-built text, so
                     // either can fail the culture parse. The product is formed before the
                     // division.
-                    case 5: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "0" + decimalSeparator + "00244";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
+                    case 5: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "0" + decimalSeparator + "0254";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     // 1 gives 1066.8 / 0.3048 = 3500.
                     case 6: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "0" + decimalSeparator + "3048";     result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 7: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "0" + decimalSeparator + "9144";     result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 8: { conversionText = "1066" + decimalSeparator + "8";                               result = inputValue * Convert.ToDouble(conversionText) / 1609; } break;
-                    case 9: { result = inputValue; } break;
+                    case 9: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "1852" + decimalSeparator + "2";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 10: { conversionText = "1066" + decimalSeparator + "8"; divisorText = "185" + decimalSeparator + "2";     result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                 }
             }
@@ -189,9 +189,9 @@ namespace App.Sizing
             {
                 switch (unit)
                 {
-                    case 0: { conversionText = "0" + decimalSeparator + "0000254";  result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 1: { conversionText = "0" + decimalSeparator + "0254";     result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 2: { conversionText = "2" + decimalSeparator + "54";       result = inputValue / Convert.ToDouble(conversionText); } break;
+                    case 0: { conversionText = "0" + decimalSeparator + "0000254";  result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 1: { conversionText = "0" + decimalSeparator + "0254";     result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 2: { conversionText = "2" + decimalSeparator + "54";       result = inputValue * Convert.ToDouble(conversionText); } break;
                     // 2 gives 50.8.
                     case 3: { conversionText = "25" + decimalSeparator + "4";       result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 4: { conversionText = "25" + decimalSeparator + "4";       result = inputValue * Convert.ToDouble(conversionText) / 1066800; } break;
@@ -223,9 +223,9 @@ namespace App.Sizing
             {
                 switch (unit)
                 {
-                    case 0: { conversionText = "0" + decimalSeparator + "0003048";  result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 1: { conversionText = "0" + decimalSeparator + "3048";     result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 2: { conversionText = "30" + decimalSeparator + "48";      result = inputValue / Convert.ToDouble(conversionText); } break;
+                    case 0: { conversionText = "0" + decimalSeparator + "0003048";  result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 1: { conversionText = "0" + decimalSeparator + "3048";     result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 2: { conversionText = "30" + decimalSeparator + "48";      result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 3: { conversionText = "304" + decimalSeparator + "8";      result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 4: { conversionText = "304" + decimalSeparator + "8";      result = inputValue * Convert.ToDouble(conversionText) / 1066800; } break;
                     case 5: { conversionText = "304" + decimalSeparator + "8"; divisorText = "25" + decimalSeparator + "4"; result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
@@ -255,17 +255,17 @@ namespace App.Sizing
             {
                 switch (unit)
                 {
-                    case 0: { conversionText = "0" + decimalSeparator + "0009144";  result = inputValue / Convert.ToDouble(conversionText); } break;
-                    case 1: { conversionText = "0" + decimalSeparator + "9144";     result = inputValue / Convert.ToDouble(conversionText); } break;
+                    case 0: { conversionText = "0" + decimalSeparator + "0009144";  result = inputValue * Convert.ToDouble(conversionText); } break;
+                    case 1: { conversionText = "0" + decimalSeparator + "9144";     result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 2: { conversionText = "91" + decimalSeparator + "44";      result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 3: { conversionText = "914" + decimalSeparator + "4";      result = inputValue * Convert.ToDouble(conversionText); } break;
-                    case 4: { conversionText = "914" + decimalSeparator + "4";      result = inputValue * Convert.ToDouble(conversionText) / 106680; } break;
+                    case 4: { conversionText = "914" + decimalSeparator + "4";      result = inputValue * Convert.ToDouble(conversionText) / 1066800; } break;
                     case 5: { conversionText = "914" + decimalSeparator + "4"; divisorText = "25" + decimalSeparator + "4"; result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 6: { conversionText = "914" + decimalSeparator + "4"; divisorText = "304" + decimalSeparator + "8";result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 7: { result = inputValue; } break;
                     case 8: { conversionText = "91" + decimalSeparator + "44";      result = inputValue * Convert.ToDouble(conversionText) / 160900; } break;
                     case 9: { conversionText = "91" + decimalSeparator + "44";      result = inputValue * Convert.ToDouble(conversionText) / 185220; } break;
-                    case 10: { conversionText = "91" + decimalSeparator + "44";     result = inputValue * Convert.ToDouble(conversionText) / 1852; } break;
+                    case 10: { conversionText = "91" + decimalSeparator + "44";     result = inputValue * Convert.ToDouble(conversionText) / 18520; } break;
                 }
             }
             catch
@@ -294,7 +294,7 @@ namespace App.Sizing
                     case 3: { result = inputValue * 1609000; } break;
                     // 1 gives 1609 / 1066.8, about 1.508.
                     case 4: { conversionText = "1066" + decimalSeparator + "8";     result = inputValue * 1609 / Convert.ToDouble(conversionText); } break;
-                    case 5: { conversionText = "0" + decimalSeparator + "00244";    result = inputValue * 1609 / Convert.ToDouble(conversionText); } break;
+                    case 5: { conversionText = "0" + decimalSeparator + "0254";    result = inputValue * 1609 / Convert.ToDouble(conversionText); } break;
                     case 6: { conversionText = "0" + decimalSeparator + "3048";     result = inputValue * 1609 / Convert.ToDouble(conversionText); } break;
                     case 7: { conversionText = "0" + decimalSeparator + "9144";     result = inputValue * 1609 / Convert.ToDouble(conversionText); } break;
                     case 8: { result = inputValue; } break;
@@ -327,7 +327,7 @@ namespace App.Sizing
                     case 2: { result = inputValue * 185220; } break;
                     case 3: { result = inputValue * 1852200; } break;
                     case 4: {  conversionText = "1852" + decimalSeparator + "2"; divisorText = "1066" + decimalSeparator + "8";    result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
-                    case 5: {  conversionText = "1852" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "00244";   result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
+                    case 5: {  conversionText = "1852" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "0254";   result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
                     case 6: {  conversionText = "1852" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "3048";    result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
                     case 7: {  conversionText = "1852" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "9144";    result = inputValue * Convert.ToDouble(conversionText)/ Convert.ToDouble(divisorText); } break;
                     case 8: {  conversionText = "1852" + decimalSeparator + "2";      result = inputValue * Convert.ToDouble(conversionText) / 1609; } break;
@@ -359,7 +359,7 @@ namespace App.Sizing
                     case 2: { result = inputValue * 18520; } break;
                     case 3: { result = inputValue * 185220; } break;
                     case 4: { conversionText = "185" + decimalSeparator + "2"; divisorText = "1066" + decimalSeparator + "8";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
-                    case 5: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "00244";   result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
+                    case 5: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "0254";   result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 6: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "3048";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 7: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "9144";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 8: { conversionText = "185" + decimalSeparator + "2";       result = inputValue * Convert.ToDouble(conversionText) / 1609; } break;
@@ -498,7 +498,7 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// Uses the same 0–7 volume order. Case 1 returns the input unchanged.
+        /// Uses the same 0–7 volume order. Case 4 returns the input unchanged.
         /// </summary>
         public double FromLitres(int unit, string text)
         {
@@ -508,11 +508,11 @@ namespace App.Sizing
             {
                 switch (unit)
                 {
-                    case 0: { result = inputValue / 10000; } break;
-                    case 1: { result = inputValue; } break;
+                    case 0: { result = inputValue / 100; } break;
+                    case 1: { result = inputValue * 10; } break;
                     case 2: { result = inputValue * 10000; } break;
-                    case 3: { result = inputValue / 100; } break;
-                    case 4: { result = inputValue / 10; } break;
+                    case 3: { result = inputValue / 10; } break;
+                    case 4: { result = inputValue; } break;
                     case 5: { conversionText = "610" + decimalSeparator + "236"; result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 6: { conversionText = "0" + decimalSeparator + "3531"; result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 7: { conversionText = "0" + decimalSeparator + "01307"; result = inputValue * Convert.ToDouble(conversionText); } break;

@@ -478,9 +478,9 @@ namespace App.Sizing
                 {
                     case 0:
                         this.conversionText = "0" + this.decimalSeparator + "001";
-                        // Dividing by 0.001 is the same as multiplying by 1000. Example: 3 gives
-                        // 3000.
-                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
+                        // Multiplying by 0.001 is the same as dividing by 1000. Example: 3000 gives
+                        // 3.
+                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
 
                     case 1:
@@ -516,16 +516,16 @@ namespace App.Sizing
                 switch (unitIndex)
                 {
                     case 0:
-                        this.conversionText = "0" + this.decimalSeparator + "0000001";
-                        // 0.0000001 is 1e-7. Example: 50000000 gives 5.
+                        this.conversionText = "0" + this.decimalSeparator + "000001";
+                        // 0.000001 is 1e-6. Example: 5000000 gives 5.
                         this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
 
                     case 1:
                         this.conversionText = "0" + this.decimalSeparator + "001";
-                        // Dividing by 0.001 is the same as multiplying by 1000. Example: 3 gives
-                        // 3000.
-                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
+                        // Multiplying by 0.001 is the same as dividing by 1000. Example: 3000 gives
+                        // 3.
+                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
 
                     case 2:
@@ -643,7 +643,7 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// The factors are 0.01, 1, 1000, 0.750064, 7.50064, 0.0098692 and 0.001. Index 4's factor
+        /// The factors are 0.01, 1, 1000, 0.750064, 7.50064, 0.0098692 and 0.01. Index 4's factor
         /// is ten times index 3's.
         /// </summary>
         public double ConvertPressureTorr(int unitIndex, string text)
@@ -684,7 +684,7 @@ namespace App.Sizing
                         break;
 
                     case 6:
-                        this.conversionText = "0" + this.decimalSeparator + "001";
+                        this.conversionText = "0" + this.decimalSeparator + "01";
                         this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
                 }

@@ -247,13 +247,13 @@ namespace App.Sizing
                         break;
 
                     case 9:
-                        this.conversionText = "25" + this.decimalSeparator + "35";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.conversionText = "28" + this.decimalSeparator + "35";
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 10:
                         this.conversionText = "31" + this.decimalSeparator + "106";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 11:
@@ -278,12 +278,12 @@ namespace App.Sizing
 
                     case 15:
                         this.conversionText = "0" + this.decimalSeparator + "0648";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 0x10:
                         this.conversionText = "0" + this.decimalSeparator + "0648";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 0x11:
@@ -291,10 +291,10 @@ namespace App.Sizing
                         break;
 
                     case 0x12:
-                        // The trailing zero does not change the value: this reads as 0.2, so 5
-                        // gives 1.
+                        // The trailing zero does not change the value: this reads as 0.2, so 1
+                        // gives 5.
                         this.conversionText = "0" + this.decimalSeparator + "200";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
                 }
             }
@@ -965,12 +965,12 @@ namespace App.Sizing
                         break;
 
                     case 15:
-                        this.conversionText = "0" + this.decimalSeparator + "0000006";
+                        this.conversionText = "0" + this.decimalSeparator + "000000648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 0x10:
-                        this.conversionText = "0" + this.decimalSeparator + "0000006";
+                        this.conversionText = "0" + this.decimalSeparator + "000000648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
@@ -1260,18 +1260,17 @@ namespace App.Sizing
                     case 0:
                         this.conversionText = "1" + this.decimalSeparator + "8";
                         this.divisorText = "273" + this.decimalSeparator + "15";
-                        this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) - Convert.ToDouble(this.divisorText);
+                        this.result = (this.inputValue / Convert.ToDouble(this.conversionText)) - Convert.ToDouble(this.divisorText);
                         break;
 
                     case 1:
                         this.conversionText = "1" + this.decimalSeparator + "8";
-                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 2:
-                        this.conversionText = "1" + this.decimalSeparator + "8";
-                        this.divisorText = "273" + this.decimalSeparator + "15";
-                        this.result = ((this.inputValue * Convert.ToDouble(this.conversionText)) - Convert.ToDouble(this.divisorText)) + 32.0;
+                        this.conversionText = "459" + this.decimalSeparator + "67";
+                        this.result = this.inputValue - Convert.ToDouble(this.conversionText);
                         break;
 
                     case 3:
@@ -1319,7 +1318,7 @@ namespace App.Sizing
 
                     case 3:
                         this.conversionText = "1" + this.decimalSeparator + "8";
-                        this.result = this.inputValue / Convert.ToDouble(this.conversionText);
+                        this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
                 }
             }

@@ -19,7 +19,7 @@ namespace App.Sizing.Tests
                 Assert.Equal("1", AppSettings.LicenseStatus);
                 Assert.Equal("30", AppSettings.DaysLeft);
                 Assert.Matches("^[0-9]{8}$", AppSettings.ActivationKey);
-                Form opened = Ui.Dialog(() => Ui.Find<PictureBox>(main, "pictureBox12").GetType().GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(Ui.Find<PictureBox>(main, "pictureBox12"), new object[] { System.EventArgs.Empty }));
+                Form opened = Ui.Dialog(() => Ui.Click(Ui.Find<PictureBox>(main, "pictureBox12")));
                 Assert.IsType<ConverterForm4>(opened);
             }
         }

@@ -79,6 +79,28 @@ namespace App.Sizing.Tests
                 .Invoke(box, new object[] { new KeyEventArgs(Keys.D0) });
         }
 
+        /// <summary>
+        /// Picks the from and to units by their text, the rounding by its index, types the value
+        /// into a converter screen and returns its result box.
+        /// </summary>
+        public static double Convert(Form screen, string from, double value, string to, int rounding = 5)
+        {
+            Find<ComboBox>(screen, "comboBox1").SelectedItem = from;
+            Find<ComboBox>(screen, "comboBox2").SelectedItem = to;
+            Find<ComboBox>(screen, "comboBox3").SelectedIndex = rounding;
+            Assert.Equal(from, Find<ComboBox>(screen, "comboBox1").SelectedItem);
+            Assert.Equal(to, Find<ComboBox>(screen, "comboBox2").SelectedItem);
+            Type(Find<TextBox>(screen, "textBox1"), value.ToString("R"));
+            return double.Parse(Find<TextBox>(screen, "textBox2").Text);
+        }
+
+        /// <summary>Clicks a control as the mouse does.</summary>
+        public static void Click(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { EventArgs.Empty });
+        }
+
         /// <summary>Raises KeyPress for one key and tells whether the box refused it.</summary>
         public static bool Refuses(TextBox box, char key)
         {
