@@ -111,12 +111,12 @@ namespace App.Sizing
 					break;
 				case 2:
 					sizeComboBox.Items.Clear();
-					sizeComboBox.Items.Add("4 (43)");
+					sizeComboBox.Items.Add("4 (46)");
 					sizeComboBox.Items.Add("6 (48)");
 					sizeComboBox.Items.Add("8 (55)");
 					sizeComboBox.Items.Add("10 (58)");
 					sizeComboBox.Items.Add("12 (60)");
-					sizeComboBox.Items.Add("14(62)");
+					sizeComboBox.Items.Add("14 (62)");
 					break;
 				case 3:
 					sizeComboBox.Items.Clear();

@@ -115,7 +115,7 @@ namespace App.Sizing
 					break;
 				case 7 :
 					sizeComboBox.Items.Clear();
-					sizeComboBox.Items.Add("89-93");
+					sizeComboBox.Items.Add("89-92");
 					sizeComboBox.Items.Add("93-96");
 					sizeComboBox.Items.Add("97-101");
 					sizeComboBox.Items.Add("102-104");
@@ -288,9 +288,9 @@ namespace App.Sizing
             // comboBox1
             // 
             this.fromComboBox.Items.Add("Россия");
-            this.fromComboBox.Items.Add("Европа");
-            this.fromComboBox.Items.Add("Англия");
             this.fromComboBox.Items.Add("США");
+            this.fromComboBox.Items.Add("Англия");
+            this.fromComboBox.Items.Add("Европа");
             this.fromComboBox.Location = new System.Drawing.Point(0, 0);
             this.fromComboBox.Name = "comboBox1";
             this.fromComboBox.Size = new System.Drawing.Size(172, 22);
@@ -308,9 +308,9 @@ namespace App.Sizing
             // comboBox3
             // 
             this.toComboBox.Items.Add("Россия");
-            this.toComboBox.Items.Add("Европа");
-            this.toComboBox.Items.Add("Англия");
             this.toComboBox.Items.Add("США");
+            this.toComboBox.Items.Add("Англия");
+            this.toComboBox.Items.Add("Европа");
             this.toComboBox.Location = new System.Drawing.Point(0, 56);
             this.toComboBox.Name = "comboBox3";
             this.toComboBox.Size = new System.Drawing.Size(172, 22);
