@@ -213,7 +213,7 @@ namespace App.Sizing
 
 		private void OnRateKeyPress(object sender, KeyPressEventArgs e)
 		{
-			e.Handled=helper.IsNumericKey(textAmount.Text, e);
+			e.Handled=helper.IsNumericKey(textRate.Text, e);
 		}
 
 		private void OnRateKeyUp(object sender, KeyEventArgs e)
