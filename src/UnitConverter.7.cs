@@ -601,7 +601,7 @@ namespace App.Sizing
         /// Five columns, k 0 to 4, with no comments naming them. Valid s is 0–8 for z 0 and 1, 0–7
         /// for z 2 and 4, and 0–4 for z 3. The z values differ mainly in which row they start from,
         /// so the same s gives different sizes under different z. A miss on any index returns the
-        /// previous result of any lookup on this instance, or null.
+        /// previous result of any lookup on this instance, or an empty string.
         /// </summary>
         public string LookupSizeEquivalent(int z, int s, int k)
         {

@@ -57,6 +57,15 @@ namespace App.Sizing.Tests
             }
         }
 
+        [Fact]
+        public void WomensClothingKeepsTheLastSizeForAnIndexOutsideItsTable()
+        {
+            UnitConverter converter = new UnitConverter();
+            Assert.Equal("12", converter.GetCode(0, 4, 1));
+            Assert.Equal("12", converter.GetCode(1, 8, 0));
+            Assert.Equal("12", converter.GetCode(6, 0, 0));
+        }
+
         /// <summary>
         /// Every size of every source list gives itself back when the target is the source: a
         /// table cell that disagrees with its list shows here.

@@ -57,6 +57,11 @@ namespace App.Sizing.Tests
                 Ui.Dialog(() => Ui.Click(Ui.Find<PictureBox>(main, "pictureBox2")), box => text = Ui.MessageText(box));
                 Assert.Equal("Программа заблокирована", text);
             }
+            File.WriteAllText("Windows/WinSMC/0001.dll", "?");
+            using (Ui.Open(new MainForm2()))
+            {
+                Assert.Equal("0", AppSettings.LicenseStatus);
+            }
         }
 
         [Fact]
