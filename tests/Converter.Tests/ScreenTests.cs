@@ -75,7 +75,7 @@ namespace App.Sizing.Tests
             new ConverterHelper().SaveLog(lines, path);
             string[] saved = File.ReadAllLines(path);
             Assert.Equal("ObbeRex PDA Converter 1.0", saved[0]);
-            Assert.Equal(new[] { "Наименование", "Из:Литр", "Значение:5", "В:Декалитр", "Значение:0.5" }, new ArraySegment<string>(saved, 3, 5));
+            Assert.Equal((string[])lines.ToArray(typeof(string)), new ArraySegment<string>(saved, 3, 5));
             Assert.StartsWith("Время конвертирования: ", saved[10]);
 
             string empty = Path.Combine(Ui.Folder, "empty.txt");

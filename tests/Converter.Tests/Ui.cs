@@ -75,8 +75,7 @@ namespace App.Sizing.Tests
         public static void Type(TextBox box, string text)
         {
             box.Text = text;
-            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { new KeyEventArgs(Keys.D0) });
+            Raise(box, "OnKeyUp", new KeyEventArgs(Keys.D0));
         }
 
         /// <summary>
@@ -97,17 +96,22 @@ namespace App.Sizing.Tests
         /// <summary>Clicks a control as the mouse does.</summary>
         public static void Click(Control control)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { EventArgs.Empty });
+            Raise(control, "OnClick", EventArgs.Empty);
         }
 
         /// <summary>Raises KeyPress for one key and tells whether the box refused it.</summary>
         public static bool Refuses(TextBox box, char key)
         {
             KeyPressEventArgs e = new KeyPressEventArgs(key);
-            typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(box, new object[] { e });
+            Raise(box, "OnKeyPress", e);
             return e.Handled;
+        }
+
+        /// <summary>Raises an event through the control's own protected On… method.</summary>
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { e });
         }
 
         /// <summary>Shows the form (its Load runs) and returns it.</summary>
