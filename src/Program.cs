@@ -20,7 +20,10 @@ namespace App.Sizing
 				|| Environment.OSVersion.Platform == PlatformID.Unix)
 			{
 				//Начало работы программы
-				Application.Run(new MainForm2());
+				MainForm2 mainForm = new MainForm2();
+				// Mono: Application.Exit() from a modal screen disposes the forms but leaves Run waiting
+				Application.Idle += delegate { if (mainForm.IsDisposed) Environment.Exit(0); };
+				Application.Run(mainForm);
 			}
 			else
 			{
