@@ -342,12 +342,14 @@ namespace App.Sizing
         {
             AboutForm form = new AboutForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void showHelpMenuItem_Click(object sender, EventArgs e)
         {
             HelpForm form = new HelpForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void supportMenuItem_Click(object sender, EventArgs e)
@@ -381,6 +383,7 @@ namespace App.Sizing
         {
             UpdateForm form = new UpdateForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void exitMenuItem_Click(object sender, EventArgs e)

@@ -138,6 +138,7 @@ namespace App.Sizing
 			{
 				TimeConverterForm timeConverterForm = new TimeConverterForm();
 				timeConverterForm.ShowDialog();
+				timeConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -148,6 +149,7 @@ namespace App.Sizing
 			{
 				CurrencyConverterForm currencyConverterForm = new CurrencyConverterForm();
 				currencyConverterForm.ShowDialog();
+				currencyConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -158,6 +160,7 @@ namespace App.Sizing
 			{
 				MainForm3 mainForm3 = new MainForm3();
 				mainForm3.ShowDialog();
+				mainForm3.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -168,6 +171,7 @@ namespace App.Sizing
 			{
 				DataUnitConverterForm dataUnitConverterForm = new DataUnitConverterForm();
 				dataUnitConverterForm.ShowDialog();
+				dataUnitConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -178,6 +182,7 @@ namespace App.Sizing
 			{
 				PressureForm pressureForm = new PressureForm();
 				pressureForm.ShowDialog();
+				pressureForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -188,6 +193,7 @@ namespace App.Sizing
 			{
 				PowerForm powerForm = new PowerForm();
 				powerForm.ShowDialog();
+				powerForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -198,6 +204,7 @@ namespace App.Sizing
 			{
 				AreaConverterForm areaConverterForm = new AreaConverterForm();
 				areaConverterForm.ShowDialog();
+				areaConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -208,6 +215,7 @@ namespace App.Sizing
 			{
 				SpeedConverterForm speedConverterForm = new SpeedConverterForm();
 				speedConverterForm.ShowDialog();
+				speedConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -218,6 +226,7 @@ namespace App.Sizing
 			{
 				ConverterForm converterForm = new ConverterForm();
 				converterForm.ShowDialog();
+				converterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -228,6 +237,7 @@ namespace App.Sizing
 			{
 				TorqueConverterForm torqueConverterForm = new TorqueConverterForm();
 				torqueConverterForm.ShowDialog();
+				torqueConverterForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -238,6 +248,7 @@ namespace App.Sizing
 			{
 				ConverterForm4 converterForm4 = new ConverterForm4();
 				converterForm4.ShowDialog();
+				converterForm4.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -248,6 +259,7 @@ namespace App.Sizing
 			{
 				MainForm mainForm = new MainForm();
 				mainForm.ShowDialog();
+				mainForm.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -258,6 +270,7 @@ namespace App.Sizing
 			{
 				ConverterForm2 converterForm2 = new ConverterForm2();
 				converterForm2.ShowDialog();
+				converterForm2.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();
@@ -268,6 +281,7 @@ namespace App.Sizing
 			{
 				ConverterForm3 converterForm3 = new ConverterForm3();
 				converterForm3.ShowDialog();
+				converterForm3.Dispose();
 				return;
 			}
 			this.ShowBlockedMessage();

@@ -163,12 +163,14 @@ namespace App.Sizing
 		{
 			AboutForm form=new AboutForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 
 		private void ShowHelpMenuItem_Click(object sender, System.EventArgs e)
 		{
 			HelpForm form=new HelpForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 
 		private void SupportMenuItem_Click(object sender, System.EventArgs e)
@@ -199,6 +201,7 @@ namespace App.Sizing
 		{
 			UpdateForm form=new UpdateForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 			
 		/// <summary>

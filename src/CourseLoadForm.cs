@@ -160,6 +160,8 @@ namespace App.Sizing
 								double rate = amount / units;
 								courseKey.SetValue(code,rate.ToString(),RegistryValueKind.String);
 							}
+							catch when (ConverterHelper.IsAborting())
+							{}
 							catch
 							{
 								// A bad row reports its error and the loop continues with the next
@@ -169,7 +171,12 @@ namespace App.Sizing
 						}
 						// The time value is written only after every row has been tried.
 						courseKey.SetValue("time",DateTime.Now);
+						courseKey.Close();
 					}
+					// Cancel aborts the worker (the web call may wrap that in a WebException): that is no
+					// error to report.
+					catch when (ConverterHelper.IsAborting())
+					{}
 					catch
 					{
 						ErrorReporter.ShowErrorCode105();

@@ -184,6 +184,7 @@ namespace App.Sizing
 					case 17 : toRate=ConverterHelper.ParseAmount(courseKey.GetValue("756", "0").ToString()); break;
 					case 18 : toRate=ConverterHelper.ParseAmount(courseKey.GetValue("392", "0").ToString()); break;
 				}
+				courseKey.Close();
 			}
 			catch
 			{}
@@ -271,11 +272,13 @@ namespace App.Sizing
 			CourseLoadForm form=new CourseLoadForm();
 			form.ShowDialog();
 			UpdateRate();
+			UpdateResult();
 		}
 
 		private void OnRestoreRatesClick(object sender, EventArgs e)
 		{
 			UpdateRate();
+			UpdateResult();
 		}
 
 		private void OnExitClick(object sender, EventArgs e)		

@@ -180,6 +180,14 @@ namespace App.Sizing
 
 			return result;
 		}
+
+		/// <summary>
+		/// Tells whether a screen that closed is aborting this worker thread.
+		/// </summary>
+		public static bool IsAborting ()
+		{
+			return (System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0;
+		}
 	}
 
 	/// <summary>

@@ -608,6 +608,7 @@ namespace App.Sizing
 			// can be open from the menu at a time.
 			AboutForm form = new AboutForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 		/// <summary>
 		/// Action on press "Call Help" from "Menu" -> "Help"
@@ -616,6 +617,7 @@ namespace App.Sizing
 		{
 			HelpForm form = new HelpForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 		/// <summary>
 		/// Action on press "Technical Support" from
@@ -658,6 +660,7 @@ namespace App.Sizing
 		{
 			UpdateForm form = new UpdateForm();
 			form.ShowDialog();
+			form.Dispose();
 		}
 		/// <summary>
 		/// Action on press "Exit" from "Menu" -> "File"

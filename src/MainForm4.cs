@@ -61,12 +61,14 @@ namespace App.Sizing
 		{
 			AboutForm form = new AboutForm ();
 			form.ShowDialog ();
+			form.Dispose ();
 		}
 
 		private void showHelpMenuItem_Click (object sender, System.EventArgs e)
 		{
 			HelpForm form = new HelpForm ();
 			form.ShowDialog ();
+			form.Dispose ();
 		}
 
 		/// <summary>
@@ -105,6 +107,7 @@ namespace App.Sizing
 		{
 			UpdateForm form = new UpdateForm ();
 			form.ShowDialog ();
+			form.Dispose ();
 		}
 
 		private void exitMenuItem_Click (object sender, System.EventArgs e)

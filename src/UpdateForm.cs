@@ -77,12 +77,14 @@ namespace App.Sizing
         {
             AboutForm form = new AboutForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void showHelpMenuItem_Click(object sender, EventArgs e)
         {
             HelpForm form = new HelpForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void supportMenuItem_Click(object sender, EventArgs e)
@@ -97,6 +99,7 @@ namespace App.Sizing
         {
             ActivationForm form = new ActivationForm();
             form.ShowDialog();
+            form.Dispose();
         }
 
         private void homePageMenuItem_Click(object sender, EventArgs e)
@@ -145,10 +148,14 @@ namespace App.Sizing
                     updateDetails = row[3].ToString();
                     downloadUrl = row[4].ToString();
                     currentVersion = ConverterHelper.ParseAmount(AppSettings.Version);
+                } catch when (ConverterHelper.IsAborting()) {
                 } catch {
                     checkFailed = true;
                     ErrorReporter.ShowErrorCode104();
                 }
+            } catch when (ConverterHelper.IsAborting()) {
+                // Closing aborts the worker (the web call may wrap that in a WebException): that
+                // is no failure, and the next form's flags stay clean.
             } catch {
                 checkFailed = true;
                 ErrorReporter.ShowErrorCode106();

@@ -64,6 +64,40 @@ namespace App.Sizing.Tests
             Until(() => File.Exists(Ui.BrowserLog) && Array.IndexOf(File.ReadAllLines(Ui.BrowserLog), address) >= 0);
         }
 
+        /// <summary>Runs act while the program's requests wait on a proxy that never answers.</summary>
+        private static void Unanswered(Action act)
+        {
+            TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+            silent.Start();
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
+                silent.Stop();
+            }
+        }
+
+        /// <summary>Closes the message boxes that the workers showed and returns their texts.</summary>
+        private static string WorkerMessages()
+        {
+            Thread.Sleep(500);
+            string texts = "";
+            foreach (Form open in new System.Collections.ArrayList(Application.OpenForms))
+            {
+                if (open.GetType().Name.Contains("MessageBox"))
+                {
+                    texts += Ui.MessageText(open);
+                    open.Invoke((MethodInvoker)open.Close);
+                }
+            }
+            return texts;
+        }
+
         private static double Number(Form screen, string box)
         {
             return double.Parse(Ui.Find<TextBox>(screen, box).Text);
@@ -86,9 +120,25 @@ namespace App.Sizing.Tests
                 Ui.Type(Ui.Find<TextBox>(screen, "textBox1"), "100");
                 Assert.Equal(9231, Number(screen, "textBox2"), 6);
 
+                Ui.Type(Ui.Find<TextBox>(screen, "textBox4"), "1");
+                Ui.Item(screen, "Загрузить курсы валют").PerformClick();
+                Assert.Equal(9231, Number(screen, "textBox2"), 6);
+
                 Ui.Find<ComboBox>(screen, "comboBox2").SelectedItem = "Японская иена";
                 Assert.Equal(90.5 / 0.6045, Number(screen, "textBox4"), 6);
             }
+        }
+
+        [Fact]
+        public void CancelledRatesLoadReportsNoError()
+        {
+            Unanswered(() =>
+            {
+                Form loading = Ui.Open(new CourseLoadForm());
+                Thread.Sleep(500);
+                Ui.Item(loading, "Отмена").PerformClick();
+            });
+            Assert.Equal("", WorkerMessages());
         }
 
         [Fact]
@@ -109,12 +159,21 @@ namespace App.Sizing.Tests
 
                 Ui.Item(screen, "Восстановить курс по умолчанию").PerformClick();
                 Assert.Equal(100.1, Number(screen, "textBox4"), 6);
+                Assert.Equal(150.15, Number(screen, "textBox2"), 6);
             }
         }
 
         [Fact]
         public void UpdateCheckShowsTheNewVersionAndItsLinkOpensTheDownload()
         {
+            // A check closed while it still runs reports nothing and leaves the next one clean.
+            Unanswered(() =>
+            {
+                Form waiting = Ui.Open(new UpdateForm());
+                Thread.Sleep(500);
+                waiting.Close();
+            });
+            Assert.Equal("", WorkerMessages());
             using (Form screen = Ui.Open(new UpdateForm()))
             {
                 LinkLabel link = Ui.Find<LinkLabel>(screen, "linkLabel1");
