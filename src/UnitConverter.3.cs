@@ -357,7 +357,7 @@ namespace App.Sizing
                     case 0: { conversionText = "0" + decimalSeparator + "1852";    result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 1: { conversionText = "185" + decimalSeparator + "2";     result = inputValue * Convert.ToDouble(conversionText); } break;
                     case 2: { result = inputValue * 18520; } break;
-                    case 3: { result = inputValue * 185220; } break;
+                    case 3: { result = inputValue * 185200; } break;
                     case 4: { conversionText = "185" + decimalSeparator + "2"; divisorText = "1066" + decimalSeparator + "8";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 5: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "0254";   result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;
                     case 6: { conversionText = "185" + decimalSeparator + "2"; divisorText = "0" + decimalSeparator + "3048";    result = inputValue * Convert.ToDouble(conversionText) / Convert.ToDouble(divisorText); } break;

@@ -112,6 +112,7 @@ namespace App.Sizing.Tests
                 Near(3, Ui.Convert(screen, "Ярд", 1, "Фут"));
                 Near(1, Ui.Convert(screen, "Фут", 3, "Ярд"));
                 Near(1609 / 0.0254, Ui.Convert(screen, "Миля", 1, "Дюйм"));
+                Near(185200, Ui.Convert(screen, "Кабельтов", 1, "Миллиметр"));
             }
         }
 
