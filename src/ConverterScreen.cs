@@ -127,11 +127,13 @@ namespace App.Sizing
 		{
 			AboutForm dialog = new AboutForm();
 			dialog.ShowDialog();
+			dialog.Dispose();
 		}
 		private void showHelpMenuItem_Click(object sender, System.EventArgs e)
 		{
 			HelpForm dialog = new HelpForm();
 			dialog.ShowDialog();
+			dialog.Dispose();
 		}
 		private void supportMenuItem_Click(object sender, System.EventArgs e)
 		{
@@ -145,6 +147,7 @@ namespace App.Sizing
 		{
 			ActivationForm dialog = new ActivationForm();
 			dialog.ShowDialog();
+			dialog.Dispose();
 		}
 		private void homePageMenuItem_Click(object sender, System.EventArgs e)
 		{
@@ -157,6 +160,7 @@ namespace App.Sizing
 		{
 			UpdateForm dialog = new UpdateForm();
 			dialog.ShowDialog();
+			dialog.Dispose();
 		}
 		private void exitMenuItem_Click(object sender, System.EventArgs e)
 		{
