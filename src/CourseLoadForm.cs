@@ -173,8 +173,7 @@ namespace App.Sizing
 						courseKey.SetValue("time",DateTime.Now);
 						courseKey.Close();
 					}
-					// Cancel aborts the worker (the web call may wrap that in a WebException): that is no
-					// error to report.
+					// Cancel aborts the worker: that is no error to report.
 					catch when (ConverterHelper.IsAborting())
 					{}
 					catch

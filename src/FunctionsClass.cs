@@ -182,7 +182,8 @@ namespace App.Sizing
 		}
 
 		/// <summary>
-		/// Tells whether a screen that closed is aborting this worker thread.
+		/// Tells whether a screen that closed is aborting this worker thread. The thread's state is
+		/// read because the web call may wrap the abort in a WebException.
 		/// </summary>
 		public static bool IsAborting ()
 		{

@@ -154,8 +154,7 @@ namespace App.Sizing
                     ErrorReporter.ShowErrorCode104();
                 }
             } catch when (ConverterHelper.IsAborting()) {
-                // Closing aborts the worker (the web call may wrap that in a WebException): that
-                // is no failure, and the next form's flags stay clean.
+                // Closing aborts the worker: that is no failure, and the next form's flags stay clean.
             } catch {
                 checkFailed = true;
                 ErrorReporter.ShowErrorCode106();
