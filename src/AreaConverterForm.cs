@@ -343,16 +343,16 @@ namespace App.Sizing
 	    switch(fromUnitComboBox.SelectedIndex)
 	    {
 	     case 0:  
-                 resultTextBox.Text = Math.Round(converter.ConvertAreaUnits(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();                              
+                 resultTextBox.Text = Math.Round(converter.ConvertAreaSquareMetres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();                              
                  break;
 	     case 1:                                                 
-                 resultTextBox.Text = Math.Round(converter.ConvertAreaSquareMetres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
+                 resultTextBox.Text = Math.Round(converter.ConvertAreaSquareCentimetres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
                  break;                                                               
          case 2:                    
                  resultTextBox.Text = Math.Round(converter.ConvertAreaHectares(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
                  break;
          case 3:                      
-                 resultTextBox.Text = Math.Round(converter.ConvertAreaSquareKilometres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
+                 resultTextBox.Text = Math.Round(converter.ConvertAreaAres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
                  break;
         }
        }

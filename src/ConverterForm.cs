@@ -213,7 +213,7 @@ namespace App.Sizing
 							resultTextBox.Text = System.Math.Round(converter.FromRadians(toComboBox.SelectedIndex, valueTextBox.Text),digits).ToString();
 							break;
 						case 2:
-							resultTextBox.Text = System.Math.Round(converter.FromMilliradians(toComboBox.SelectedIndex, valueTextBox.Text),digits).ToString();
+							resultTextBox.Text = System.Math.Round(converter.FromGrads(toComboBox.SelectedIndex, valueTextBox.Text),digits).ToString();
 							break;
 						case 3:
 							resultTextBox.Text = System.Math.Round(converter.FromRevolutions(toComboBox.SelectedIndex, valueTextBox.Text),digits).ToString();

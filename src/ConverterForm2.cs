@@ -31,24 +31,24 @@ namespace App.Sizing
 		{
 			conversions = new Func<int, string, double>[]
 			{
-				converter.ConvertMassToTons,
-				converter.ConvertMassToKilograms,
-				converter.ConvertMassToGrams,
-				converter.ConvertMassToCentigrams,
-				converter.ConvertUnitsFrom508Base,
-				converter.ConvertUnitsFrom4536Base,
-				converter.ConvertUnitsFrom0508Base,
-				converter.ConvertUnitsFrom1016Base,
-				converter.ConvertUnitsFrom907Base,
+				converter.ConvertFromMilligrams,
+				converter.ConvertFromGrams,
+				converter.ConvertFromKilograms,
+				converter.ConvertFromCentners,
+				converter.ConvertFromLongHundredweights,
+				converter.ConvertFromShortHundredweights,
+				converter.ConvertFromTonnes,
+				converter.ConvertFromLongTons,
+				converter.ConvertFromShortTons,
 				converter.ConvertFromOunces,
 				converter.ConvertFromTroyOunces,
 				converter.ConvertFromPounds,
-				converter.ConvertFromPennyweights,
+				converter.ConvertFromTroyPounds,
 				converter.ConvertFromDrams,
-				converter.ConvertFromStones,
+				converter.ConvertFromApothecariesDrams,
 				converter.ConvertFromGrains,
-				converter.ConvertFromGrainsAlternate,
-				converter.ConvertFromMetricTons,
+				converter.ConvertFromTroyGrains,
+				converter.ConvertFromStones,
 				converter.ConvertFromCarats
 			};
 		}

@@ -79,28 +79,28 @@ namespace App.Sizing
 			switch(fromComboBox.SelectedIndex)
 			{
 				case 0:  
-					resultTextBox.Text = System.Math.Round(converter.FromCubicInches(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
-				break;
-				case 1:  
-					resultTextBox.Text = System.Math.Round(converter.FromFluidOunces(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
-				break;
-				case 2:  
-					resultTextBox.Text = System.Math.Round(converter.FromCubicFeet(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
-				break;
-				case 3:  
 					resultTextBox.Text = System.Math.Round(converter.FromCubicMetres(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
 				break;
-				case 4:  
+				case 1:  
 					resultTextBox.Text = System.Math.Round(converter.FromLitres(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
 				break;
+				case 2:  
+					resultTextBox.Text = System.Math.Round(converter.FromMillilitres(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+				break;
+				case 3:  
+					resultTextBox.Text = System.Math.Round(converter.FromHectolitres(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+				break;
+				case 4:  
+					resultTextBox.Text = System.Math.Round(converter.FromDecalitres(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+				break;
 				case 5:  
-					resultTextBox.Text = System.Math.Round(converter.FromPints(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+					resultTextBox.Text = System.Math.Round(converter.FromCubicInches(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
 				break;
 				case 6:  
-					resultTextBox.Text = System.Math.Round(converter.FromBarrels(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+					resultTextBox.Text = System.Math.Round(converter.FromCubicFeet(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
 				break;
 				case 7:  
-					resultTextBox.Text = System.Math.Round(converter.FromSquareYards(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
+					resultTextBox.Text = System.Math.Round(converter.FromCubicYards(toComboBox.SelectedIndex,valueTextBox.Text),digits).ToString();
 				break;
 			}
 		}

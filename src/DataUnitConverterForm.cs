@@ -478,19 +478,19 @@ namespace App.Sizing
 				case 0:
 					// The raw text goes to the converter unparsed. ToString formats the rounded
 					// double in the current culture.
-					resultTextBox.Text = Math.Round(converter.ConvertDataBinaryUp(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
+					resultTextBox.Text = Math.Round(converter.ConvertDataTebibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
 					break;
 				case 1:
-					resultTextBox.Text = Math.Round(converter.ConvertDataBinaryDown(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
+					resultTextBox.Text = Math.Round(converter.ConvertDataGibibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
 					break;
 				case 2:
 					resultTextBox.Text = Math.Round(converter.ConvertDataMebibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
 					break;
 				case 3:
-					resultTextBox.Text = Math.Round(converter.ConvertDataGibibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
+					resultTextBox.Text = Math.Round(converter.ConvertDataKibibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
 					break;
 				case 4:
-					resultTextBox.Text = Math.Round(converter.ConvertDataTebibytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
+					resultTextBox.Text = Math.Round(converter.ConvertDataBytes(toUnitComboBox.SelectedIndex, valueTextBox.Text), decimals).ToString();
 					break;
 			}
 		}

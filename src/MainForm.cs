@@ -23,17 +23,17 @@ namespace App.Sizing
 		{
 			conversions = new Func<int, string, double>[]
 			{
+				converter.FromKilometres,
 				converter.FromMetres,
-				converter.FromFeet,
 				converter.FromCentimetres,
-				converter.FromYards,
-				converter.FromUsFeet,
+				converter.FromMillimetres,
+				converter.FromVersts,
 				converter.FromInches,
-				converter.FromThou,
-				converter.FromYardUnits,
+				converter.FromFeet,
+				converter.FromYards,
 				converter.FromMiles,
 				converter.FromNauticalMiles,
-				converter.FromNauticalLeagues
+				converter.FromCables
 			};
 		}
 	}

@@ -16,10 +16,10 @@ namespace App.Sizing
 		{
 			conversions = new Func<int, string, double>[]
 			{
-				converter.ConvertLengthMetres,
-				converter.ConvertLengthKilometres,
-				converter.ConvertLengthCentimetres,
-				converter.ConvertPowerUnits
+				converter.ConvertPowerMegawatts,
+				converter.ConvertPowerKilowatts,
+				converter.ConvertPowerWatts,
+				converter.ConvertPowerHorsepower
 			};
 		}
 	}

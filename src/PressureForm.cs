@@ -19,13 +19,13 @@ namespace App.Sizing
 		{
 			conversions = new Func<int, string, double>[]
 			{
-				converter.ConvertPressureKilopascals,
-				converter.ConvertPressureTorr,
-				converter.ConvertVolumeUnits,
-				converter.ConvertPressurePascals,
 				converter.ConvertPressureBar,
+				converter.ConvertPressureKilopascals,
+				converter.ConvertPressurePascals,
+				converter.ConvertPressureCentimetresOfMercury,
+				converter.ConvertPressureMillimetresOfMercury,
 				converter.ConvertPressureStandardAtmosphere,
-				converter.ConvertPressureAtmospheres
+				converter.ConvertPressureTechnicalAtmospheres
 			};
 		}
 	}

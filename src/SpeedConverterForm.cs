@@ -180,22 +180,22 @@ namespace App.Sizing
 				case 0:
 					// Math.Round uses banker's rounding, so with 0 decimals 2.5 gives 2 and 3.5
 					// gives 4. ToString formats with the current culture.
-					this.resultTextBox.Text = Math.Round(this.converter.FromKnots(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.FromKilometresPerHour(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 1:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertPaceToMinutesPerUnit(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedMetresPerMinute(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 2:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertPaceToSecondsPerUnit(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedMetresPerSecond(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 3:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedToKilometresPerHour(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedMilesPerHour(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 4:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedToMetresPerSecond(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedMilesPerSecond(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 5:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertNauticalDistance(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertSpeedKnots(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 			}
 		}

@@ -370,7 +370,7 @@ namespace App.Sizing
 					decimals = 15;
 					break;
 			}
-			// Source indexes 0 to 7 map to the eight ConvertTo methods in list order. Reordering
+			// Source indexes 0 to 7 map to the eight ConvertFrom methods in list order. Reordering
 			// the items would change which method runs.
 			int selectedIndex2 = this.fromComboBox.SelectedIndex;
 			switch (selectedIndex2)
@@ -378,28 +378,28 @@ namespace App.Sizing
 				case 0:
 					// With 0 decimals, banker's rounding applies here too, so 0.5 rounds to 0 and
 					// 1.5 rounds to 2.
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToYears(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromCenturies(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 1:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToMonths(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromYears(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 2:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToWeeks(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromLunarMonths(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 3:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToDays(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromWeeks(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 4:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToHours(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromDays(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 5:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToMinutes(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromHours(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 6:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToSeconds(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromMinutes(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 				case 7:
-					this.resultTextBox.Text = Math.Round(this.converter.ConvertToMilliseconds(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
+					this.resultTextBox.Text = Math.Round(this.converter.ConvertFromSeconds(this.toComboBox.SelectedIndex, this.valueTextBox.Text), decimals).ToString();
 					break;
 			}
 		}

@@ -340,10 +340,10 @@ namespace App.Sizing
 	    switch(fromUnitComboBox.SelectedIndex)
 	    {
 	     case 0:  
-                 resultTextBox.Text = Math.Round(converter.FromKilogramForce(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();                              
+                 resultTextBox.Text = Math.Round(converter.FromNewtonMetres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();                              
                  break;
 	     case 1:                                                 
-                 resultTextBox.Text = Math.Round(converter.FromGravityForce(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
+                 resultTextBox.Text = Math.Round(converter.FromKilogramForceMetres(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();
                  break;                                                               
          case 2:                    
                  resultTextBox.Text = Math.Round(converter.FromFootPounds(toUnitComboBox.SelectedIndex, valueTextBox.Text), digits).ToString();

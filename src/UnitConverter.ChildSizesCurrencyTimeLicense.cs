@@ -1120,11 +1120,11 @@ namespace App.Sizing
 
         /// <summary>
         /// Multiplies the parsed amount by a factor chosen by from, and stores it in the shared
-        /// field result. Across the eight ConvertTo methods the identity case moves by one index
-        /// per method: 0 here, 1 in ConvertToMonths, and so on up to 7 in ConvertToMilliseconds.
+        /// field result. Across the eight time methods the identity case moves by one index
+        /// per method: 0 here, 1 in ConvertFromYears, and so on up to 7 in ConvertFromSeconds.
         /// Keep that diagonal when adding or reordering cases.
         /// </summary>
-        public double ConvertToYears( int from, String s)
+        public double ConvertFromCenturies( int from, String s)
         {
             inputValue = parser.ParseDouble(s);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -1191,14 +1191,14 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// Same structure as ConvertToYears, with the identity at index 1. From index 2 onward,
-        /// each factor is the matching ConvertToYears factor divided by 100. For example,
-        /// 1303.5716766 / 100 ≈ 13.0357168, and 52560010 / 100 = 525600.1.
+        /// Same structure as ConvertFromCenturies, with the identity at index 1. From index 2
+        /// onward, each factor is the matching ConvertFromCenturies factor divided by 100. For
+        /// example, 1303.5716766 / 100 ≈ 13.0357168, and 52560010 / 100 = 525600.1.
         /// </summary>
-        public double ConvertToMonths( int from, String s)
+        public double ConvertFromYears( int from, String s)
         {
-            // As in ConvertToYears, a ParseDouble failure here is outside the try and reaches the
-            // caller.
+            // As in ConvertFromCenturies, a ParseDouble failure here is outside the try and reaches
+            // the caller.
             inputValue = parser.ParseDouble(s);
             decimalSeparator = parser.GetDecimalSeparator();
             try
@@ -1207,7 +1207,7 @@ namespace App.Sizing
                 switch (from)
                 {
                     case 0:
-                        // 0.01 is the reciprocal of the factor 100 in ConvertToYears case 1.
+                        // 0.01 is the reciprocal of the factor 100 in ConvertFromCenturies case 1.
                         conversionText = "0" + decimalSeparator + "01";
                         result = inputValue * Convert.ToDouble(conversionText);
                         break;
@@ -1261,7 +1261,7 @@ namespace App.Sizing
         /// Identity at index 2. From case 3 onward the integer factors multiply up in steps of 4,
         /// 7, 24, 60 and 60: 4, 28, 672, 40320, and 2419200 (2.4192E+06).
         /// </summary>
-        public double ConvertToWeeks( int from, String s)
+        public double ConvertFromLunarMonths( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);
@@ -1278,7 +1278,7 @@ namespace App.Sizing
                         break;
 
                     case 1:
-                        // 0.0767123 is the reciprocal of ConvertToMonths case 2 to seven places:
+                        // 0.0767123 is the reciprocal of ConvertFromYears case 2 to seven places:
                         // 13.0357168 × 0.0767123 ≈ 1.0000.
                         conversionText = "0" + decimalSeparator + "0767123";
                         result = inputValue * Convert.ToDouble(conversionText);
@@ -1318,10 +1318,10 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// Identity at index 3. Cases 5 to 7 are seven times the matching ConvertToHours factors:
+        /// Identity at index 3. Cases 5 to 7 are seven times the matching ConvertFromDays factors:
         /// 168 = 7 × 24, 10080 = 7 × 1440, and 604800 = 7 × 86400.
         /// </summary>
-        public double ConvertToDays( int from, String s)
+        public double ConvertFromWeeks( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);
@@ -1337,14 +1337,14 @@ namespace App.Sizing
                         break;
 
                     case 1:
-                        // 0.0191781 is the ConvertToWeeks case 1 factor divided by 4 (0.0767123 /
-                        // 4 ≈ 0.0191781). Case 0 is a hundredth of it, rounded.
+                        // 0.0191781 is the ConvertFromLunarMonths case 1 factor divided by 4
+                        // (0.0767123 / 4 ≈ 0.0191781). Case 0 is a hundredth of it, rounded.
                         conversionText = "0" + decimalSeparator + "0191781";
                         result = inputValue * Convert.ToDouble(conversionText);
                         break;
 
                     case 2:
-                        // 0.25 is the reciprocal of the factor 4 in ConvertToWeeks case 3.
+                        // 0.25 is the reciprocal of the factor 4 in ConvertFromLunarMonths case 3.
                         conversionText = "0" + decimalSeparator + "25";
                         result = inputValue * Convert.ToDouble(conversionText);
                         break;
@@ -1382,7 +1382,7 @@ namespace App.Sizing
         /// Identity at index 4. The fractional factors below it are the reciprocals of the integer
         /// ones elsewhere. For example, 0.1428571 ≈ 1 / 7 and 0.0357143 ≈ 1 / 28.
         /// </summary>
-        public double ConvertToHours( int from, String s)
+        public double ConvertFromDays( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);
@@ -1398,8 +1398,8 @@ namespace App.Sizing
                         break;
 
                     case 1:
-                        // 0.0027397 is the ConvertToDays case 1 factor divided by 7 (0.0191781 / 7
-                        // ≈ 0.0027397).
+                        // 0.0027397 is the ConvertFromWeeks case 1 factor divided by 7
+                        // (0.0191781 / 7 ≈ 0.0027397).
                         conversionText = "0" + decimalSeparator + "0027397";
                         result = inputValue * Convert.ToDouble(conversionText);
                         break;
@@ -1441,9 +1441,10 @@ namespace App.Sizing
 
         /// <summary>
         /// Identity at index 5. Factors below it are one twenty-fourth of the matching
-        /// ConvertToHours factors. For example, 0.1428571 / 24 ≈ 0.0059524, and 1 / 24 ≈ 0.0416667.
+        /// ConvertFromDays factors. For example, 0.1428571 / 24 ≈ 0.0059524, and 1 / 24 ≈
+        /// 0.0416667.
         /// </summary>
-        public double ConvertToMinutes( int from, String s)
+        public double ConvertFromHours( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);
@@ -1503,9 +1504,9 @@ namespace App.Sizing
 
         /// <summary>
         /// Identity at index 6, and case 7 multiplies by 60. Each fractional factor is one sixtieth
-        /// of the matching ConvertToMinutes factor. For example, 0.0416667 / 60 ≈ 0.0006944.
+        /// of the matching ConvertFromHours factor. For example, 0.0416667 / 60 ≈ 0.0006944.
         /// </summary>
-        public double ConvertToSeconds( int from, String s)
+        public double ConvertFromMinutes( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);
@@ -1569,7 +1570,7 @@ namespace App.Sizing
         /// identity-7 row of the other methods. For example, 0.0002778 ≈ 1 / 3600, and
         /// 0.00000041335979 ≈ 1 / 2419200.
         /// </summary>
-        public double ConvertToMilliseconds( int from, String s)
+        public double ConvertFromSeconds( int from, String s)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
             inputValue = parser.ParseDouble(s);

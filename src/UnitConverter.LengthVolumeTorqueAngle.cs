@@ -9,7 +9,7 @@ namespace App.Sizing
         /// the shared length order. Case 0 returns the input unchanged, which marks index 0 as this
         /// method's own unit.
         /// </summary>
-        public double FromMetres(int unit, string text)
+        public double FromKilometres(int unit, string text)
         {
             // Parsing the input and reading the separator happen before the try, so anything these
             // two calls throw reaches the caller instead of producing 0.
@@ -50,7 +50,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 1 returns the input unchanged.
         /// </summary>
-        public double FromFeet(int unit, string text)
+        public double FromMetres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -113,7 +113,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 3 returns the input unchanged.
         /// </summary>
-        public double FromYards(int unit, string text)
+        public double FromMillimetres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -145,7 +145,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 4 returns the input unchanged.
         /// </summary>
-        public double FromUsFeet(int unit, string text)
+        public double FromVersts(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -215,7 +215,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 6 returns the input unchanged.
         /// </summary>
-        public double FromThou(int unit, string text)
+        public double FromFeet(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -247,7 +247,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 7 returns the input unchanged.
         /// </summary>
-        public double FromYardUnits(int unit, string text)
+        public double FromYards(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -346,7 +346,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–10 length order. Case 10 returns the input unchanged.
         /// </summary>
-        public double FromNauticalLeagues(int unit, string text)
+        public double FromCables(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -379,7 +379,7 @@ namespace App.Sizing
         /// Converts within the volume order, indexes 0–7. Case 0 returns the input unchanged, and
         /// any index above 7 matches no case.
         /// </summary>
-        public double FromCubicInches(int unit, string text)
+        public double FromCubicMetres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -408,7 +408,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 1 returns the input unchanged.
         /// </summary>
-        public double FromFluidOunces(int unit, string text)
+        public double FromLitres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -438,7 +438,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 2 returns the input unchanged.
         /// </summary>
-        public double FromCubicFeet(int unit, string text)
+        public double FromMillilitres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -470,7 +470,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 3 returns the input unchanged.
         /// </summary>
-        public double FromCubicMetres(int unit, string text)
+        public double FromHectolitres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -500,7 +500,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 4 returns the input unchanged.
         /// </summary>
-        public double FromLitres(int unit, string text)
+        public double FromDecalitres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -529,7 +529,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 5 returns the input unchanged.
         /// </summary>
-        public double FromPints(int unit, string text)
+        public double FromCubicInches(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -559,7 +559,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–7 volume order. Case 6 returns the input unchanged.
         /// </summary>
-        public double FromBarrels(int unit, string text)
+        public double FromCubicFeet(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -589,7 +589,7 @@ namespace App.Sizing
         /// <summary>
         /// Takes indexes 0–7 like the volume methods. Case 7 returns the input unchanged.
         /// </summary>
-        public double FromSquareYards(int unit, string text)
+        public double FromCubicYards(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -620,7 +620,7 @@ namespace App.Sizing
         /// Converts within the force order, indexes 0–2. Case 0 returns the input unchanged, and
         /// any higher index matches no case.
         /// </summary>
-        public double FromKilogramForce(int unit, string text)
+        public double FromNewtonMetres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -645,7 +645,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–2 force order. Case 1 returns the input unchanged.
         /// </summary>
-        public double FromGravityForce(int unit, string text)
+        public double FromKilogramForceMetres(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -749,7 +749,7 @@ namespace App.Sizing
         /// <summary>
         /// Uses the same 0–3 angle order. Case 2 returns the input unchanged.
         /// </summary>
-        public double FromMilliradians(int unit, string text)
+        public double FromGrads(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
@@ -804,7 +804,7 @@ namespace App.Sizing
         /// Converts within the speed order, indexes 0–5. Case 0 returns the input unchanged, and
         /// any higher index matches no case.
         /// </summary>
-        public double FromKnots(int unit, string text)
+        public double FromKilometresPerHour(int unit, string text)
         {
             inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();

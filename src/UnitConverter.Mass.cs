@@ -7,10 +7,10 @@ namespace App.Sizing
 	/// Converts an amount typed as text from one weight unit to a target unit picked by an index
 	/// from 0 to 18. Every method uses the same index table. The index where a method returns the
 	/// input unchanged is its own source unit: 9 in ConvertFromOunces, 10 in ConvertFromTroyOunces,
-	/// 11 in ConvertFromPounds, 12 in ConvertFromPennyweights, 13 in ConvertFromDrams, 14 in
-	/// ConvertFromStones, 15 and 16 in both grain methods, 17 in ConvertFromMetricTons and 18 in
-	/// ConvertFromCarats. Adding or reordering a target means changing the matching case in every
-	/// method.
+	/// 11 in ConvertFromPounds, 12 in ConvertFromTroyPounds, 13 in ConvertFromDrams, 14 in
+	/// ConvertFromApothecariesDrams, 15 and 16 in both grain methods, 17 in ConvertFromStones and
+	/// 18 in ConvertFromCarats. Adding or reordering a target means changing the matching case in
+	/// every method.
 	/// </summary>
 	internal partial class UnitConverter
 	{
@@ -347,7 +347,7 @@ namespace App.Sizing
 		/// Same layout with 373.2 g as the source size. Example: 1 at index 11 gives 373.2 / 453.6,
 		/// about 0.8228.
 		/// </summary>
-		public double ConvertFromPennyweights(int targetUnit, string text)
+		public double ConvertFromTroyPounds(int targetUnit, string text)
 		{
 			inputValue = parser.ParseDouble(text);
 			decimalSeparator = parser.GetDecimalSeparator();
@@ -559,7 +559,7 @@ namespace App.Sizing
 		/// Same layout with 3.89 g as the source size. Example: 1 at index 13 gives 3.89 / 1.772,
 		/// about 2.1953.
 		/// </summary>
-		public double ConvertFromStones(int targetUnit, string text)
+		public double ConvertFromApothecariesDrams(int targetUnit, string text)
 		{
 			inputValue = parser.ParseDouble(text);
 			decimalSeparator = parser.GetDecimalSeparator();
@@ -766,7 +766,7 @@ namespace App.Sizing
 		/// Same table and arithmetic as ConvertFromGrains, case for case. A change to one needs the
 		/// same change here to keep their results equal.
 		/// </summary>
-		public double ConvertFromGrainsAlternate(int targetUnit, string text)
+		public double ConvertFromTroyGrains(int targetUnit, string text)
 		{
 			inputValue = parser.ParseDouble(text);
 			decimalSeparator = parser.GetDecimalSeparator();
@@ -864,7 +864,7 @@ namespace App.Sizing
 		/// multiplies by 1e6 to reach milligrams, and every divisor is the target's size in
 		/// kilograms. Example: 1 at index 4 gives 6.35 / 50.8 = 0.125.
 		/// </summary>
-		public double ConvertFromMetricTons(int targetUnit, string text)
+		public double ConvertFromStones(int targetUnit, string text)
 		{
 			inputValue = parser.ParseDouble(text);
 			decimalSeparator = parser.GetDecimalSeparator();

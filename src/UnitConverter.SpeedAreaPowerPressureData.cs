@@ -12,7 +12,7 @@ namespace App.Sizing
         /// result first, so an index that matches no case returns whatever the previous call left
         /// there.
         /// </summary>
-        public double ConvertPaceToMinutesPerUnit(int unitIndex, string text)
+        public double ConvertSpeedMetresPerMinute(int unitIndex, string text)
         {
             // The parse runs before the try. Anything ParseDouble throws therefore goes to the
             // caller instead of becoming zero with the error shown.
@@ -65,7 +65,7 @@ namespace App.Sizing
             return this.result;
         }
 
-        public double ConvertPaceToSecondsPerUnit(int unitIndex, string text)
+        public double ConvertSpeedMetresPerSecond(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -113,7 +113,7 @@ namespace App.Sizing
             return this.result;
         }
 
-        public double ConvertSpeedToKilometresPerHour(int unitIndex, string text)
+        public double ConvertSpeedMilesPerHour(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -166,7 +166,7 @@ namespace App.Sizing
             return this.result;
         }
 
-        public double ConvertSpeedToMetresPerSecond(int unitIndex, string text)
+        public double ConvertSpeedMilesPerSecond(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -222,7 +222,7 @@ namespace App.Sizing
         /// 60, 0.514444 is 1852 / 3600, and 1.150779 is 1852 / 1609.344. Changing the 1852 base
         /// means redoing all of them.
         /// </summary>
-        public double ConvertNauticalDistance(int unitIndex, string text)
+        public double ConvertSpeedKnots(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -279,7 +279,7 @@ namespace App.Sizing
         /// <summary>
         /// The factors are 1, 10000, 0.0001 and 0.01.
         /// </summary>
-        public double ConvertAreaUnits(int unitIndex, string text)
+        public double ConvertAreaSquareMetres(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -321,7 +321,7 @@ namespace App.Sizing
         /// The factors are 0.0001, 1, 0.00000001 and 0.000001. Example: 500000000 at index 2 gives
         /// 5.
         /// </summary>
-        public double ConvertAreaSquareMetres(int unitIndex, string text)
+        public double ConvertAreaSquareCentimetres(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -397,7 +397,7 @@ namespace App.Sizing
         /// <summary>
         /// The factors are 100, 1000000, 0.01 and 1.
         /// </summary>
-        public double ConvertAreaSquareKilometres(int unitIndex, string text)
+        public double ConvertAreaAres(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -434,7 +434,7 @@ namespace App.Sizing
         /// <summary>
         /// The factors are 1, 1000, 1000000 and 1341.022. Example: 2.5 at index 1 gives 2500.
         /// </summary>
-        public double ConvertLengthMetres(int unitIndex, string text)
+        public double ConvertPowerMegawatts(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -468,7 +468,7 @@ namespace App.Sizing
             return this.result;
         }
 
-        public double ConvertLengthKilometres(int unitIndex, string text)
+        public double ConvertPowerKilowatts(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -507,7 +507,7 @@ namespace App.Sizing
             return this.result;
         }
 
-        public double ConvertLengthCentimetres(int unitIndex, string text)
+        public double ConvertPowerWatts(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -551,7 +551,7 @@ namespace App.Sizing
         /// The factors for indices 0, 1 and 2 step by 1000 each: 0.000745699, 0.745699 and
         /// 745.6999.
         /// </summary>
-        public double ConvertPowerUnits(int unitIndex, string text)
+        public double ConvertPowerHorsepower(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -589,10 +589,10 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// This method uses the same factors as ConvertPressureAtmospheres, case for case. Index 6
-        /// returns the input unchanged, as index 0 does.
+        /// This method uses the same factors as ConvertPressureTechnicalAtmospheres, case for case.
+        /// Index 6 returns the input unchanged, as index 0 does.
         /// </summary>
-        public double ConvertPressureKilopascals(int unitIndex, string text)
+        public double ConvertPressureBar(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -646,7 +646,7 @@ namespace App.Sizing
         /// The factors are 0.01, 1, 1000, 0.750064, 7.50064, 0.0098692 and 0.01. Index 4's factor
         /// is ten times index 3's.
         /// </summary>
-        public double ConvertPressureTorr(int unitIndex, string text)
+        public double ConvertPressureKilopascals(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -700,7 +700,7 @@ namespace App.Sizing
         /// <summary>
         /// Index 6 uses the same 0.00001 factor as index 0.
         /// </summary>
-        public double ConvertVolumeUnits(int unitIndex, string text)
+        public double ConvertPressurePascals(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -756,7 +756,7 @@ namespace App.Sizing
         /// Index 6 repeats index 0's factor of 0.0133322. Index 1's factor is about 100 times index
         /// 0's, and index 2's is 1000 times index 1's.
         /// </summary>
-        public double ConvertPressurePascals(int unitIndex, string text)
+        public double ConvertPressureCentimetresOfMercury(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -810,7 +810,7 @@ namespace App.Sizing
         /// <summary>
         /// Index 6 repeats index 0's factor of 0.0013332. Index 1's factor is 100 times index 0's.
         /// </summary>
-        public double ConvertPressureBar(int unitIndex, string text)
+        public double ConvertPressureMillimetresOfMercury(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -919,10 +919,10 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// This method uses the same factors as ConvertPressureKilopascals, case for case. Keep the
+        /// This method uses the same factors as ConvertPressureBar, case for case. Keep the
         /// two in step if either changes.
         /// </summary>
-        public double ConvertPressureAtmospheres(int unitIndex, string text)
+        public double ConvertPressureTechnicalAtmospheres(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -975,7 +975,7 @@ namespace App.Sizing
         /// two, so for whole inputs the products stay exact until they pass 2^53. Example: 3 at
         /// index 4 gives 3298534883328.
         /// </summary>
-        public double ConvertDataBinaryUp(int unitIndex, string text)
+        public double ConvertDataTebibytes(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -1017,7 +1017,7 @@ namespace App.Sizing
         /// Index 0 divides by 1024 and index 1 returns the input. Indices 2 to 4 multiply by 1024,
         /// 1024² and 1024³. Example: 1536 at index 0 gives 1.5.
         /// </summary>
-        public double ConvertDataBinaryDown(int unitIndex, string text)
+        public double ConvertDataGibibytes(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -1098,7 +1098,7 @@ namespace App.Sizing
         /// <summary>
         /// Example: 1073741824 at index 0 gives 1, and 2048 at index 2 gives 2.
         /// </summary>
-        public double ConvertDataGibibytes(int unitIndex, string text)
+        public double ConvertDataKibibytes(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -1139,7 +1139,7 @@ namespace App.Sizing
         /// Indices 0 to 3 divide by 1024⁴ down to 1024. Example: 1099511627776 at index 0 gives 1,
         /// and 2048 at index 3 gives 2.
         /// </summary>
-        public double ConvertDataTebibytes(int unitIndex, string text)
+        public double ConvertDataBytes(int unitIndex, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();

@@ -87,12 +87,12 @@ namespace App.Sizing
         /// <summary>
         /// The mass methods share one index list from 0 to 18 (0x10, 0x11 and 0x12 are 16, 17 and
         /// 18). Each method has one identity case that marks its own unit: 0 here, 1 in
-        /// ConvertMassToKilograms, 2 in ConvertMassToGrams, 3 in ConvertMassToCentigrams, 4 in
-        /// ConvertUnitsFrom508Base, 5 in ConvertUnitsFrom4536Base, 6 in ConvertUnitsFrom0508Base, 7
-        /// in ConvertUnitsFrom1016Base, 8 in ConvertUnitsFrom907Base. An index outside the list
-        /// returns the previous result.
+        /// ConvertFromGrams, 2 in ConvertFromKilograms, 3 in ConvertFromCentners, 4 in
+        /// ConvertFromLongHundredweights, 5 in ConvertFromShortHundredweights, 6 in
+        /// ConvertFromTonnes, 7 in ConvertFromLongTons, 8 in ConvertFromShortTons. An index outside
+        /// the list returns the previous result.
         /// </summary>
-        public double ConvertMassToTons(int targetUnit, string text)
+        public double ConvertFromMilligrams(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -115,7 +115,7 @@ namespace App.Sizing
                         break;
 
                     case 3:
-                        // 250,000,000 gives 2.5. ConvertMassToCentigrams case 0 multiplies by the
+                        // 250,000,000 gives 2.5. ConvertFromCentners case 0 multiplies by the
                         // same 100,000,000, so the two undo each other.
                         this.result = this.inputValue / 100000000.0;
                         break;
@@ -200,7 +200,7 @@ namespace App.Sizing
         /// unchanged. Same error handling as the other methods: 0 plus error 100 when a constant
         /// fails to parse.
         /// </summary>
-        public double ConvertMassToKilograms(int targetUnit, string text)
+        public double ConvertFromGrams(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -355,7 +355,7 @@ namespace App.Sizing
         /// Converts by targetUnit using the shared mass index list. Case 2 returns the input
         /// unchanged.
         /// </summary>
-        public double ConvertMassToGrams(int targetUnit, string text)
+        public double ConvertFromKilograms(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -382,16 +382,16 @@ namespace App.Sizing
 
                     case 4:
                         this.conversionText = "50" + this.decimalSeparator + "8";
-                        // 101.6 gives 2. ConvertUnitsFrom508Base case 2 multiplies by the same
-                        // 50.8, so a value converted there and back returns unchanged only while
-                        // both places use one number.
+                        // 101.6 gives 2. ConvertFromLongHundredweights case 2 multiplies by the
+                        // same 50.8, so a value converted there and back returns unchanged only
+                        // while both places use one number.
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 5:
                         this.conversionText = "45" + this.decimalSeparator + "36";
-                        // 90.72 gives 2. ConvertUnitsFrom4536Base case 2 multiplies by the same
-                        // 45.36.
+                        // 90.72 gives 2. ConvertFromShortHundredweights case 2 multiplies by the
+                        // same 45.36.
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
@@ -479,7 +479,7 @@ namespace App.Sizing
         /// try and the catch, but the outcome matches the other methods: the computed result, or 0
         /// with error 100.
         /// </summary>
-        public double ConvertUnitsFrom1016Base(int targetUnit, string text)
+        public double ConvertFromLongTons(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -524,7 +524,7 @@ namespace App.Sizing
 
                     case 6:
                         this.conversionText = "1" + this.decimalSeparator + "016";
-                        // 2 gives 2.032. ConvertUnitsFrom0508Base case 7 divides by the same
+                        // 2 gives 2.032. ConvertFromTonnes case 7 divides by the same
                         // 1.016, so the two undo each other.
                         this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
@@ -617,7 +617,7 @@ namespace App.Sizing
         /// Converts by targetUnit using the shared mass index list. Case 4 returns the input
         /// unchanged, and every other case first multiplies by 50.8.
         /// </summary>
-        public double ConvertUnitsFrom508Base(int targetUnit, string text)
+        public double ConvertFromLongHundredweights(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -638,13 +638,13 @@ namespace App.Sizing
 
                     case 2:
                         this.conversionText = "50" + this.decimalSeparator + "8";
-                        // 2 gives 101.6. ConvertMassToGrams case 4 divides by the same 50.8.
+                        // 2 gives 101.6. ConvertFromKilograms case 4 divides by the same 50.8.
                         this.result = this.inputValue * Convert.ToDouble(this.conversionText);
                         break;
 
                     case 3:
                         this.conversionText = "50" + this.decimalSeparator + "8";
-                        // 1 gives 0.508. ConvertMassToCentigrams case 4 divides by 0.508, so the
+                        // 1 gives 0.508. ConvertFromCentners case 4 divides by 0.508, so the
                         // two undo each other.
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / 100.0;
                         break;
@@ -750,7 +750,7 @@ namespace App.Sizing
         /// Converts by targetUnit using the shared mass index list. Case 5 returns the input
         /// unchanged, and every other case first multiplies by 45.36.
         /// </summary>
-        public double ConvertUnitsFrom4536Base(int targetUnit, string text)
+        public double ConvertFromShortHundredweights(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -782,8 +782,8 @@ namespace App.Sizing
                     case 4:
                         this.conversionText = "45" + this.decimalSeparator + "36";
                         this.divisorText = "50" + this.decimalSeparator + "8";
-                        // 1 gives 45.36 / 50.8 ≈ 0.8929, the reverse of ConvertUnitsFrom508Base
-                        // case 5.
+                        // 1 gives 45.36 / 50.8 ≈ 0.8929, the reverse of
+                        // ConvertFromLongHundredweights case 5.
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
@@ -881,7 +881,7 @@ namespace App.Sizing
         /// Converts by targetUnit using the shared mass index list. Case 3 returns the input
         /// unchanged.
         /// </summary>
-        public double ConvertMassToCentigrams(int targetUnit, string text)
+        public double ConvertFromCentners(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -998,7 +998,7 @@ namespace App.Sizing
         /// unchanged. Cases 0 to 3 use plain powers of ten, and the rest divide by a constant built
         /// with the separator.
         /// </summary>
-        public double ConvertUnitsFrom0508Base(int targetUnit, string text)
+        public double ConvertFromTonnes(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
@@ -1040,14 +1040,14 @@ namespace App.Sizing
 
                     case 7:
                         this.conversionText = "1" + this.decimalSeparator + "016";
-                        // 1.016 gives 1. ConvertUnitsFrom1016Base case 6 multiplies by the same
+                        // 1.016 gives 1. ConvertFromLongTons case 6 multiplies by the same
                         // 1.016.
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
                     case 8:
                         this.conversionText = "0" + this.decimalSeparator + "907";
-                        // 1.814 gives 2. ConvertUnitsFrom907Base case 6 multiplies by the same
+                        // 1.814 gives 2. ConvertFromShortTons case 6 multiplies by the same
                         // 0.907.
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
@@ -1117,7 +1117,7 @@ namespace App.Sizing
         /// Converts by targetUnit using the shared mass index list. Case 8 returns the input
         /// unchanged, and every other case first multiplies by 0.907.
         /// </summary>
-        public double ConvertUnitsFrom907Base(int targetUnit, string text)
+        public double ConvertFromShortTons(int targetUnit, string text)
         {
             this.inputValue = this.parser.ParseDouble(text);
             this.decimalSeparator = this.parser.GetDecimalSeparator();
