@@ -10,22 +10,22 @@ namespace App.Sizing
     {
 
         /// <summary>
-        /// Returns a fixed text label for the pair (to, iStd) and also stores it in the shared
-        /// field lastCode. The handled ranges are from 0 to 3, to 0 to 5, and iStd 0 to 3. For
+        /// Returns a fixed text label for the pair (row, to) and also stores it in the shared
+        /// field lastCode. The handled ranges are from 0 to 3, row 0 to 5, and to 0 to 3. For
         /// example, GetBandLabel(2, 3, 2) returns "10 (58)".
         /// </summary>
-        public string GetBandLabel( int from, int to, int iStd)
+        public string GetBandLabel( int from, int row, int to)
         {
-            // The four from branches hold identical tables, so the label depends only on to and
-            // iStd. Any edit to a row has to be made in all four branches, or the result starts to
+            // The four from branches hold identical tables, so the label depends only on row and
+            // to. Any edit to a row has to be made in all four branches, or the result starts to
             // depend on from.
             switch (from)
             {
                 case 0:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "30-32";
@@ -42,7 +42,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "32-34";
@@ -59,7 +59,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "36-38";
@@ -76,7 +76,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "38-40";
@@ -93,7 +93,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "40-42";
@@ -109,7 +109,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "42";
@@ -127,10 +127,10 @@ namespace App.Sizing
                     }                    
                     break;
                 case 1:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "30-32";
@@ -147,7 +147,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "32-34";
@@ -164,7 +164,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "36-38";
@@ -181,7 +181,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "38-40";
@@ -198,7 +198,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "40-42";
@@ -214,7 +214,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "42";
@@ -232,10 +232,10 @@ namespace App.Sizing
                     }  
                     break;
                 case 2:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "30-32";
@@ -252,7 +252,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "32-34";
@@ -269,7 +269,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "36-38";
@@ -286,7 +286,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "38-40";
@@ -303,7 +303,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "40-42";
@@ -319,7 +319,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "42";
@@ -337,10 +337,10 @@ namespace App.Sizing
                     }  
                     break;
                 case 3:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "30-32";
@@ -357,7 +357,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "32-34";
@@ -374,7 +374,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "36-38";
@@ -391,7 +391,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "38-40";
@@ -408,7 +408,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "40-42";
@@ -424,7 +424,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "42";
@@ -442,28 +442,28 @@ namespace App.Sizing
                     }  
                     break;
             }
-            // An out-of-range from, to or iStd assigns nothing. The call then returns the label
+            // An out-of-range from, row or to assigns nothing. The call then returns the label
             // left by the previous lookup, and since GetRangeLabel writes the same field, that may
             // be a label from the other table.
             return lastCode;
         }
 
         /// <summary>
-        /// Returns a fixed text label for the pair (to, iStd) and stores it in lastCode. The
-        /// handled ranges are from 0 to 3, to 0 to 8, and iStd 0 to 3. For example,
+        /// Returns a fixed text label for the pair (row, to) and stores it in lastCode. The
+        /// handled ranges are from 0 to 3, row 0 to 8, and to 0 to 3. For example,
         /// GetRangeLabel(0, 1, 0) returns "17.5".
         /// </summary>
-        public string GetRangeLabel( int from, int to, int iStd)
+        public string GetRangeLabel( int from, int row, int to)
         {
             // As in GetBandLabel, all four from branches are identical. Keep them in step when
             // changing a row.
             switch (from)
             {
                 case 0:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17";                                    
@@ -480,7 +480,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17.5";
@@ -497,7 +497,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18";
@@ -514,7 +514,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18.5";
@@ -531,7 +531,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19";
@@ -547,7 +547,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19.5";
@@ -562,11 +562,11 @@ namespace App.Sizing
                                     lastCode = "30";
                                     break;
                             } break;
-                        // From to = 6, the labels for iStd 1 and 2 restart at low numbers: 13 is
+                        // From row 6, the labels for to 1 and 2 restart at low numbers: 13 is
                         // followed by 1, and 12 by 13 and then 1. These labels do not rise with
-                        // to, so they must not be sorted or compared as numbers.
+                        // row, so they must not be sorted or compared as numbers.
                         case 6:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     // Half sizes are written with a point inside a literal, so
@@ -585,7 +585,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 7:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21";
@@ -601,7 +601,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 8:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21.5";
@@ -619,10 +619,10 @@ namespace App.Sizing
                     }  
                     break;
                 case 1:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17";
@@ -639,7 +639,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17.5";
@@ -656,7 +656,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18";
@@ -673,7 +673,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18.5";
@@ -690,7 +690,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19";
@@ -706,7 +706,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19.5";
@@ -722,7 +722,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 6:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "20.5";
@@ -738,7 +738,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 7:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21";
@@ -754,7 +754,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 8:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21.5";
@@ -772,10 +772,10 @@ namespace App.Sizing
                     }  
                     break;
                 case 2:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17";
@@ -792,7 +792,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17.5";
@@ -809,7 +809,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18";
@@ -826,7 +826,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18.5";
@@ -843,7 +843,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19";
@@ -859,7 +859,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19.5";
@@ -875,7 +875,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 6:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "20.5";
@@ -891,7 +891,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 7:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21";
@@ -907,7 +907,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 8:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21.5";
@@ -925,10 +925,10 @@ namespace App.Sizing
                     }  
                     break;
                 case 3:
-                    switch (to)
+                    switch (row)
                     {
                         case 0:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17";
@@ -945,7 +945,7 @@ namespace App.Sizing
 
                             } break;
                         case 1:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "17.5";
@@ -962,7 +962,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18";
@@ -979,7 +979,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "18.5";
@@ -996,7 +996,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19";
@@ -1012,7 +1012,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 5:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "19.5";
@@ -1028,7 +1028,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 6:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "20.5";
@@ -1044,7 +1044,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 7:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21";
@@ -1060,7 +1060,7 @@ namespace App.Sizing
                                     break;
                             } break;
                         case 8:
-                            switch (iStd)
+                            switch (to)
                             {
                                 case 0:
                                     lastCode = "21.5";
@@ -1086,30 +1086,30 @@ namespace App.Sizing
 
 
         /// <summary>
-        /// Returns length × width, increased by percent of itself. For example, "4", "5", "10"
-        /// gives 20 + (20 / 100) × 10 = 22. A negative percent reduces the area, and -100 gives 0.
+        /// Returns amount × rate, increased by percent of itself. For example, "4", "5", "10"
+        /// gives 20 + (20 / 100) × 10 = 22. A negative percent reduces the sum, and -100 gives 0.
         /// The result is also kept in the shared field result.
         /// </summary>
-        public double ApplyPercentageMarkup(String z, String s, String k)
+        public double ApplyPercentageMarkup(String amountText, String rateText, String percentText)
         {
             try
             {
-                double area = 0;
+                double converted = 0;
                 // Unlike the time conversions, parsing here is inside the try, so any parse
                 // failure ends in 0 and error 100.
-                double length = parser.ParseDouble(z);
-                double width = parser.ParseDouble(s);
-                double percent = parser.ParseDouble(k);
+                double amount = parser.ParseDouble(amountText);
+                double rate = parser.ParseDouble(rateText);
+                double percent = parser.ParseDouble(percentText);
 
-                area = length * width;
+                converted = amount * rate;
 
                 // Dividing by 100 first makes percent a plain percentage, so 12.5 means 12.5
                 // percent.
-                result = area + ((area / 100) * percent);
+                result = converted + ((converted / 100) * percent);
             }
             catch
             {
-                // A caller cannot tell this 0 apart from a length or width of 0.
+                // A caller cannot tell this 0 apart from an amount or rate of 0.
                 result = 0;
                 errorHandler.ShowErrorCode100();
             }
@@ -1119,20 +1119,20 @@ namespace App.Sizing
 
 
         /// <summary>
-        /// Multiplies the parsed amount by a factor chosen by from, and stores it in the shared
-        /// field result. Across the eight time methods the identity case moves by one index
-        /// per method: 0 here, 1 in ConvertFromYears, and so on up to 7 in ConvertFromSeconds.
-        /// Keep that diagonal when adding or reordering cases.
+        /// Multiplies the parsed amount by a factor chosen by targetUnit, and stores it in the
+        /// shared field result. Across the eight time methods the identity case moves by one index
+        /// per method: 0 here, 1 in ConvertFromYears, and so on up to 7 in ConvertFromSeconds. Keep
+        /// that diagonal when adding or reordering cases.
         /// </summary>
-        public double ConvertFromCenturies( int from, String s)
+        public double ConvertFromCenturies( int targetUnit, String text)
         {
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 matches no case. Because result is a field, the method
-                // then returns whatever the previous call left there, not 0.
-                switch (from)
+                // A targetUnit outside 0 to 7 matches no case. Because result is a field, the
+                // method then returns whatever the previous call left there, not 0.
+                switch (targetUnit)
                 {
                     case 0:
                         result = inputValue;
@@ -1195,16 +1195,16 @@ namespace App.Sizing
         /// onward, each factor is the matching ConvertFromCenturies factor divided by 100. For
         /// example, 1303.5716766 / 100 ≈ 13.0357168, and 52560010 / 100 = 525600.1.
         /// </summary>
-        public double ConvertFromYears( int from, String s)
+        public double ConvertFromYears( int targetUnit, String text)
         {
             // As in ConvertFromCenturies, a ParseDouble failure here is outside the try and reaches
             // the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // An unmatched from leaves the field result as the previous call set it.
-                switch (from)
+                // An unmatched targetUnit leaves the field result as the previous call set it.
+                switch (targetUnit)
                 {
                     case 0:
                         // 0.01 is the reciprocal of the factor 100 in ConvertFromCenturies case 1.
@@ -1261,15 +1261,15 @@ namespace App.Sizing
         /// Identity at index 2. From case 3 onward the integer factors multiply up in steps of 4,
         /// 7, 24, 60 and 60: 4, 28, 672, 40320, and 2419200 (2.4192E+06).
         /// </summary>
-        public double ConvertFromLunarMonths( int from, String s)
+        public double ConvertFromLunarMonths( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         // This factor is one hundredth of case 1, rounded to seven decimal places.
@@ -1321,15 +1321,15 @@ namespace App.Sizing
         /// Identity at index 3. Cases 5 to 7 are seven times the matching ConvertFromDays factors:
         /// 168 = 7 × 24, 10080 = 7 × 1440, and 604800 = 7 × 86400.
         /// </summary>
-        public double ConvertFromWeeks( int from, String s)
+        public double ConvertFromWeeks( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         conversionText = "0" + decimalSeparator + "0001918";
@@ -1382,15 +1382,15 @@ namespace App.Sizing
         /// Identity at index 4. The fractional factors below it are the reciprocals of the integer
         /// ones elsewhere. For example, 0.1428571 ≈ 1 / 7 and 0.0357143 ≈ 1 / 28.
         /// </summary>
-        public double ConvertFromDays( int from, String s)
+        public double ConvertFromDays( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         conversionText = "0" + decimalSeparator + "0000274";
@@ -1444,15 +1444,15 @@ namespace App.Sizing
         /// ConvertFromDays factors. For example, 0.1428571 / 24 ≈ 0.0059524, and 1 / 24 ≈
         /// 0.0416667.
         /// </summary>
-        public double ConvertFromHours( int from, String s)
+        public double ConvertFromHours( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         // With seven decimal places, this factor keeps only two significant digits
@@ -1506,15 +1506,15 @@ namespace App.Sizing
         /// Identity at index 6, and case 7 multiplies by 60. Each fractional factor is one sixtieth
         /// of the matching ConvertFromHours factor. For example, 0.0416667 / 60 ≈ 0.0006944.
         /// </summary>
-        public double ConvertFromMinutes( int from, String s)
+        public double ConvertFromMinutes( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         // Unlike the other cases, this text carries fifteen decimal places, so the
@@ -1570,15 +1570,15 @@ namespace App.Sizing
         /// identity-7 row of the other methods. For example, 0.0002778 ≈ 1 / 3600, and
         /// 0.00000041335979 ≈ 1 / 2419200.
         /// </summary>
-        public double ConvertFromSeconds( int from, String s)
+        public double ConvertFromSeconds( int targetUnit, String text)
         {
             // ParseDouble sits outside the try, so its exceptions reach the caller.
-            inputValue = parser.ParseDouble(s);
+            inputValue = parser.ParseDouble(text);
             decimalSeparator = parser.GetDecimalSeparator();
             try
             {
-                // A from outside 0 to 7 returns the previous value of result.
-                switch (from)
+                // A targetUnit outside 0 to 7 returns the previous value of result.
+                switch (targetUnit)
                 {
                     case 0:
                         // This factor is exactly one hundredth of case 1: the same digits

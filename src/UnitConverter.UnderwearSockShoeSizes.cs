@@ -3,35 +3,36 @@ using System.Windows.Forms;
 namespace App.Sizing
 {
      /// <summary>
-     /// Holds three fixed size tables as nested switches: z is the outer key, s the row and k the
-     /// column. Results are plain string literals. "-" is a stored value meaning the table has no
-     /// entry for that cell; it is not an error signal.
+     /// Holds three fixed size tables as nested switches: group is the outer key, then row, then
+     /// standard (the column). Results are plain string literals. "-" is a stored value meaning the
+     /// table has no entry for that cell; it is not an error signal.
      /// </summary>
      partial class UnitConverter
     {
         /// <summary>
-        /// Returns the label for z, row s and column k. The existing comments name the columns: k 0
-        /// RU, 1 AMERICAN, 2 ENG, 3 EURO, 4 MD. Valid k is 0 to 4. Valid s depends on z: 0–5 for z
-        /// 0, 0–4 for z 1 to 3, and 0–3 for z 4. Anything else, including negative numbers, falls
-        /// through every switch and returns the previous result instead of throwing, so a caller
-        /// cannot tell a miss from a hit by the return value alone.
+        /// Returns the label for group, row and standard. The existing comments name the columns:
+        /// standard 0 RU, 1 AMERICAN, 2 ENG, 3 EURO, 4 MD. Valid standard is 0 to 4. Valid row
+        /// depends on group: 0–5 for group 0, 0–4 for group 1 to 3, and 0–3 for group 4. Anything
+        /// else, including negative numbers, falls through every switch and returns the previous
+        /// result instead of throwing, so a caller cannot tell a miss from a hit by the return
+        /// value alone.
         /// </summary>
-        public string LookupSizeLabel(int z, int s, int k)
+        public string LookupSizeLabel(int group, int row, int standard)
         {
             // No switch in this method has a default branch. The single return after the outer
             // switch is what hands back lastCode unchanged for an unmatched combination.
-            switch (z)
+            switch (group)
             {
-                // Row s here holds RU 44 + 2·s; for example, s 3 gives "50" with "XL", ENG "6",
-                // EURO "5" and MD "38". This is the only z in this method with a sixth row (s 5,
-                // RU "54").
+                // Row here holds RU 44 + 2·row; for example, row 3 gives "50" with "XL", ENG "6",
+                // EURO "5" and MD "38". This is the only group in this method with a sixth row (row
+                // 5, RU "54").
                 case 0:
-                    switch (s)
+                    switch (row)
                     {
-                        // ENG is the only column with "-" in the first row. From s 1 on it runs 3
-                        // + s, up to "8" at s 5; EURO runs 2 + s up to "6" at s 4.
+                        // ENG is the only column with "-" in the first row. From row 1 on it runs 3
+                        // + row, up to "8" at row 5; EURO runs 2 + row up to "6" at row 4.
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0://RU=44
                                     lastCode = "44";  break;
@@ -45,7 +46,7 @@ namespace App.Sizing
                                     lastCode = "32";  break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "46";break;
@@ -59,7 +60,7 @@ namespace App.Sizing
                                     lastCode = "34"; break;
                             };break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "48"; break;
@@ -75,7 +76,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "50"; break;
@@ -90,7 +91,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "52"; break;
@@ -107,7 +108,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "54"; break;
@@ -126,14 +127,14 @@ namespace App.Sizing
 
                     }; break;
 
-                // Same values as z 0 for s 0 to 4, but without the s 5 row. Under z 0, 1 and 3
+                // Same values as group 0 for rows 0 to 4, but without row 5. Under group 0, 1 and 3
                 // these rows are written out separately with the same values, so a correction to
                 // one must be repeated in the others to keep them equal.
                 case 1:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0://RU=44
                                     lastCode = "44"; break;
@@ -147,7 +148,7 @@ namespace App.Sizing
                                     lastCode = "32"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "46"; break;
@@ -161,7 +162,7 @@ namespace App.Sizing
                                     lastCode = "34"; break;
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "48"; break;
@@ -177,7 +178,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "50"; break;
@@ -192,7 +193,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "52"; break;
@@ -211,14 +212,14 @@ namespace App.Sizing
 
 
 
-                // Rows here start one step higher than under z 0. Row s 0 is the RU "46" row, so z
-                // 2, s 0 returns the same as z 0, s 1 (k 1 gives "M"). RU is 46 + 2·s, and s 4 is
-                // the last row ("54").
+                // Rows here start one step higher than under group 0. Row 0 is the RU "46" row, so
+                // group 2, row 0 returns the same as group 0, row 1 (standard 1 gives "M"). RU is
+                // 46 + 2·row, and row 4 is the last row ("54").
                 case 2:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0://RU=46
                                     lastCode = "46"; break;
@@ -232,7 +233,7 @@ namespace App.Sizing
                                     lastCode = "34"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "48"; break;
@@ -246,7 +247,7 @@ namespace App.Sizing
                                     lastCode = "36"; break;
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "50"; break;
@@ -262,7 +263,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "52"; break;
@@ -277,7 +278,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "54"; break;
@@ -295,13 +296,13 @@ namespace App.Sizing
                     }; break;
 
 
-                // Identical to z 1, row for row. There is no s 5 here, so z 3, s 5 returns the
-                // previous result.
+                // Identical to group 1, row for row. There is no row 5 here, so group 3, row 5
+                // returns the previous result.
                 case 3:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0://RU=44
                                     lastCode = "44"; break;
@@ -315,7 +316,7 @@ namespace App.Sizing
                                     lastCode = "32"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "46"; break;
@@ -329,7 +330,7 @@ namespace App.Sizing
                                     lastCode = "34"; break;
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "48"; break;
@@ -345,7 +346,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "50"; break;
@@ -360,7 +361,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "52"; break;
@@ -377,13 +378,13 @@ namespace App.Sizing
 
                     }; break;
 
-                // Only four rows, s 0 to 3 (RU "44" to "50"). Row s 4, which gives "52"/"XXL"
-                // under z 0, 1 and 3, is a miss here.
+                // Only four rows, 0 to 3 (RU "44" to "50"). Row 4, which gives "52"/"XXL"
+                // under group 0, 1 and 3, is a miss here.
                 case 4:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
 
                                 case 0:// RU=44
@@ -400,7 +401,7 @@ namespace App.Sizing
 
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "46"; break;
@@ -414,7 +415,7 @@ namespace App.Sizing
                                     lastCode = "34"; break;
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "48"; break;
@@ -430,7 +431,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "50"; break;
@@ -455,23 +456,24 @@ namespace App.Sizing
 
 
         /// <summary>
-        /// Same scheme as LookupSizeLabel, but with only two columns: k 0 (RU per the comments) and
-        /// k 1 (AMERICAN). Only z 0 and 1 and s 0 to 5 match. Any k of 2 or more, and any other z,
-        /// leave lastCode as the previous call of any lookup set it. So a k value that is valid for
-        /// the other two methods can return an unrelated earlier label here.
+        /// Same scheme as LookupSizeLabel, but with only two columns: standard 0 (RU per the
+        /// comments) and standard 1 (AMERICAN). Only group 0 and 1 and rows 0 to 5 match. Any
+        /// standard of 2 or more, and any other group, leave lastCode as the previous call of any
+        /// lookup set it. So a standard value that is valid for the other two methods can return an
+        /// unrelated earlier label here.
         /// </summary>
-        public string LookupNumericSize(int z, int s, int k)
+        public string LookupNumericSize(int group, int row, int standard)
         {
-            switch (z)
+            switch (group)
             {
                 case 0:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            // RU runs 39 + s, so s 5 gives "44". The second column goes "9", "10",
-                            // then half steps "10.5", "11", "11.5", "12", so it is not a fixed
-                            // offset from s.
-                            switch (k)
+                            // RU runs 39 + row, so row 5 gives "44". The second column goes "9",
+                            // "10", then half steps "10.5", "11", "11.5", "12", so it is not a
+                            // fixed offset from row.
+                            switch (standard)
                             {
                                 case 0://RU=39
                                     lastCode = "39"; break;
@@ -480,7 +482,7 @@ namespace App.Sizing
 
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -489,7 +491,7 @@ namespace App.Sizing
 
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -502,7 +504,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -511,7 +513,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -519,9 +521,9 @@ namespace App.Sizing
                                     lastCode = "11.5"; break;
 
                             } break;
-                        // Last row; s 6 and above return the previous result.
+                        // Last row; row 6 and above return the previous result.
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
@@ -532,13 +534,13 @@ namespace App.Sizing
 
                     }; break;
 
-                // Exact copy of z 0. Both must be edited together to keep the two z values giving
+                // Exact copy of group 0. Both must be edited together to keep the two groups giving
                 // the same answers.
                 case 1:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0://RU=39
                                     lastCode = "39"; break;
@@ -547,7 +549,7 @@ namespace App.Sizing
 
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -556,7 +558,7 @@ namespace App.Sizing
 
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -566,7 +568,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -575,7 +577,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -584,7 +586,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
@@ -598,25 +600,26 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// Five columns, k 0 to 4, with no comments naming them. Valid s is 0–8 for z 0 and 1, 0–7
-        /// for z 2 and 4, and 0–4 for z 3. The z values differ mainly in which row they start from,
-        /// so the same s gives different sizes under different z. A miss on any index returns the
-        /// previous result of any lookup on this instance, or an empty string.
+        /// Five standards (columns), 0 to 4, with no comments naming them. Valid row is 0–8 for
+        /// group 0 and 1, 0–7 for group 2 and 4, and 0–4 for group 3. The group values differ
+        /// mainly in which row they start from, so the same row gives different sizes under
+        /// different groups. A miss on any index returns the previous result of any lookup on this
+        /// instance, or an empty string.
         /// </summary>
-        public string LookupSizeEquivalent(int z, int s, int k)
+        public string LookupSizeEquivalent(int group, int row, int standard)
         {
-            switch (z)
+            switch (group)
             {
-                // Column k 0 goes 38, 38.5, 39 and then whole steps to 45 at s 8, so s is not a
-                // linear offset into it. For example, s 4 returns "41", "8.5", "8", "43", "44" for
-                // k 0 to 4.
+                // Standard 0 goes 38, 38.5, 39 and then whole steps to 45 at row 8, so row is not a
+                // linear offset into it. For example, row 4 returns "41", "8.5", "8", "43", "44"
+                // for standard 0 to 4.
                 case 0:
-                    switch (s)
+                    switch (row)
                     {
-                        // In the first row only k 0, 1 and 4 have values; k 2 and 3 store "-".
-                        // Column k 2 gains a value from s 1 and k 3 from s 2.
+                        // In the first row only standard 0, 1 and 4 have values; standard 2 and 3
+                        // store "-". Standard 2 gains a value from row 1 and standard 3 from row 2.
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38"; break;
@@ -630,7 +633,7 @@ namespace App.Sizing
                                     lastCode = "38"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38.5"; break;
@@ -645,7 +648,7 @@ namespace App.Sizing
 
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "39"; break;
@@ -661,7 +664,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -676,7 +679,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -691,7 +694,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -705,10 +708,11 @@ namespace App.Sizing
                                     lastCode = "45"; break;
 
                             } break;
-                        // Columns mix whole and half sizes, and k 4 does not move by a fixed step:
-                        // it goes from "42" to "44" between s 3 and s 4, but by 1 elsewhere.
+                        // Columns mix whole and half sizes, and standard 4 does not move by a fixed
+                        // step: it goes from "42" to "44" between row 3 and row 4, but by 1
+                        // elsewhere.
                         case 6:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -723,7 +727,7 @@ namespace App.Sizing
 
                             } break;
                         case 7:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
@@ -737,10 +741,10 @@ namespace App.Sizing
                                     lastCode = "47"; break;
 
                             } break;
-                        // Last row of z 0 and 1: only k 0 to 2 have values, and k 3 and 4 store
-                        // "-".
+                        // Last row of group 0 and 1: only standard 0 to 2 have values, and standard
+                        // 3 and 4 store "-".
                         case 8:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "45"; break;
@@ -758,13 +762,13 @@ namespace App.Sizing
 
                     }; break;
 
-                // Exact copy of z 0 for all nine rows; an edit to one z must be repeated in the
-                // other.
+                // Exact copy of group 0 for all nine rows; an edit to one group must be repeated in
+                // the other.
                 case 1:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38"; break;
@@ -778,7 +782,7 @@ namespace App.Sizing
                                     lastCode = "38"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38.5"; break;
@@ -793,7 +797,7 @@ namespace App.Sizing
 
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "39"; break;
@@ -809,7 +813,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -824,7 +828,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -839,7 +843,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -854,7 +858,7 @@ namespace App.Sizing
 
                             } break;
                         case 6:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -869,7 +873,7 @@ namespace App.Sizing
 
                             } break;
                         case 7:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
@@ -884,7 +888,7 @@ namespace App.Sizing
 
                             } break;
                         case 8:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "45"; break;
@@ -901,13 +905,14 @@ namespace App.Sizing
 
 
                     }; break;
-                // Starts one row later than z 0. Row s 0 is the k 0 "38.5" row, so z 2, s n
-                // returns what z 0, s n + 1 returns, up to s 7 ("45", "12", "11.5", "-", "-").
+                // Starts one row later than group 0. Row 0 is the standard 0 "38.5" row, so group
+                // 2, row n returns what group 0, row n + 1 returns, up to row 7 ("45", "12",
+                // "11.5", "-", "-").
                 case 2:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38.5"; break;
@@ -921,7 +926,7 @@ namespace App.Sizing
                                     lastCode = "39"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "39"; break;
@@ -937,7 +942,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -952,7 +957,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -967,7 +972,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -982,7 +987,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -997,7 +1002,7 @@ namespace App.Sizing
 
                             } break;
                         case 6:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
@@ -1012,7 +1017,7 @@ namespace App.Sizing
 
                             } break;
                         case 7:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "45"; break;
@@ -1031,14 +1036,14 @@ namespace App.Sizing
 
 
 
-                // Starts two rows later than z 0 and stops early. Row s 0 is the "39" row and s 4
-                // the "43" row, so z 3, s 0 gives "39", "7", "6.5", "39", "40", the same as z 0, s
-                // 2. Row s 5 and above are misses.
+                // Starts two rows later than group 0 and stops early. Row 0 is the "39" row and row
+                // 4 the "43" row, so group 3, row 0 gives "39", "7", "6.5", "39", "40", the same as
+                // group 0, row 2. Row 5 and above are misses.
                 case 3:
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "39"; break;
@@ -1052,7 +1057,7 @@ namespace App.Sizing
                                     lastCode = "40"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -1068,7 +1073,7 @@ namespace App.Sizing
 
                             } break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -1083,7 +1088,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -1098,7 +1103,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -1115,14 +1120,14 @@ namespace App.Sizing
 
 
                     }; break;
-                // Same rows as z 0 for s 0 to 7. The s 8 row ("45", "12", "11.5") is absent, so z
-                // 4, s 8 returns the previous result.
+                // Same rows as group 0 for rows 0 to 7. Row 8 ("45", "12", "11.5") is absent, so
+                // group 4, row 8 returns the previous result.
                 case 4:
 
-                    switch (s)
+                    switch (row)
                     {
                         case 0:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38"; break;
@@ -1136,7 +1141,7 @@ namespace App.Sizing
                                     lastCode = "38"; break;
                             }; break;
                         case 1:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "38.5"; break;
@@ -1151,7 +1156,7 @@ namespace App.Sizing
 
                             }; break;
                         case 2:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "39"; break;
@@ -1167,7 +1172,7 @@ namespace App.Sizing
 
                             } break;
                         case 3:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "40"; break;
@@ -1182,7 +1187,7 @@ namespace App.Sizing
 
                             } break;
                         case 4:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "41"; break;
@@ -1197,7 +1202,7 @@ namespace App.Sizing
 
                             } break;
                         case 5:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "42"; break;
@@ -1212,7 +1217,7 @@ namespace App.Sizing
 
                             } break;
                         case 6:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "43"; break;
@@ -1227,7 +1232,7 @@ namespace App.Sizing
 
                             } break;
                         case 7:
-                            switch (k)
+                            switch (standard)
                             {
                                 case 0:
                                     lastCode = "44"; break;
