@@ -252,7 +252,7 @@ namespace App.Sizing
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager managerInstance=new System.ComponentModel.ComponentResourceManager(typeof(ConverterForm3));
+			System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(ConverterForm3));
 			mainMenu=new MainMenu();
 			closeMenuItem=new MenuItem();
 			menuMenuItem=new MenuItem();
@@ -403,7 +403,7 @@ namespace App.Sizing
 			roundingComboBox.Size=new System.Drawing.Size(148,22);
 			roundingComboBox.TabIndex=14;
 			roundingComboBox.SelectedIndexChanged += new System.EventHandler(RoundingComboBox_SelectedIndexChanged);
-            headerPictureBox.Image = ((System.Drawing.Image)(managerInstance.GetObject("pictureBox1.Image")));
+            headerPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox1.Image")));
             headerPictureBox.Location = new System.Drawing.Point(0, 0);
             headerPictureBox.Name = "pictureBox1";
             headerPictureBox.Size = new System.Drawing.Size(240, 40);
@@ -411,7 +411,7 @@ namespace App.Sizing
             roundingLabel.Name = "label6";
             roundingLabel.Size = new System.Drawing.Size(79, 20);
             roundingLabel.Text = "Округление:";
-            footerPictureBox.Image = ((System.Drawing.Image)(managerInstance.GetObject("pictureBox2.Image")));
+            footerPictureBox.Image = ((System.Drawing.Image)(resources.GetObject("pictureBox2.Image")));
             footerPictureBox.Location = new System.Drawing.Point(0, 181);
             footerPictureBox.Name = "pictureBox2";
             footerPictureBox.Size = new System.Drawing.Size(240, 113);
@@ -433,7 +433,7 @@ namespace App.Sizing
             this.Controls.Add(this.valueLabel);
             this.Controls.Add(this.fromComboBox);
             this.Controls.Add(this.fromLabel);
-            this.Icon = ((System.Drawing.Icon)(managerInstance.GetObject("$this.Icon")));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Location = new System.Drawing.Point(0, 0);
             this.Menu = this.mainMenu;
             this.MinimizeBox = false;

@@ -29,14 +29,14 @@ namespace App.Sizing
 			converter=new UnitConverter();
 
 			// Must run after the converter is created and before the size index is set. Its change
-			// handler fills the size list and calls obnov(), and the size list starts empty.
+			// handler fills the size list and calls UpdateResult(), and the size list starts empty.
 			regionComboBox.SelectedIndex=0;
 			sizeComboBox.SelectedIndex=0;
 			targetRegionComboBox.SelectedIndex=0;
 		}
 		
 
-		private void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void regionComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			// Cases follow the order of the region items added in InitializeComponent. Any other
 			// index leaves the size list unchanged.
@@ -88,24 +88,24 @@ namespace App.Sizing
 					break;
 			}
 			sizeComboBox.Refresh();
-			// This raises the size list's change handler, so obnov() also runs once before the
-			// call below.
+			// This raises the size list's change handler, so UpdateResult() also runs once before
+			// the call below.
 			sizeComboBox.SelectedIndex=0;
 
-			obnov();
+			UpdateResult();
 		}
 
-		private void comboBox2_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void sizeComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			obnov();
+			UpdateResult();
 		}
 
-		private void comboBox3_SelectedIndexChanged(object sender, System.EventArgs e)
+		private void targetRegionComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			obnov();
+			UpdateResult();
 		}
 
-		void obnov()
+		void UpdateResult()
 		{
 			// Passes positions, not texts. The size index counts within the current region's
 			// eight-item list. While the constructor runs, the target index is still -1.
@@ -145,7 +145,7 @@ namespace App.Sizing
 			this.regionComboBox.Name = "comboBox1";
 			this.regionComboBox.Size = new System.Drawing.Size(172, 22);
 			this.regionComboBox.TabIndex = 0;
-			this.regionComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+			this.regionComboBox.SelectedIndexChanged += new System.EventHandler(this.regionComboBox_SelectedIndexChanged);
 			// 
 			// comboBox2
 			// 
@@ -153,7 +153,7 @@ namespace App.Sizing
 			this.sizeComboBox.Name = "comboBox2";
 			this.sizeComboBox.Size = new System.Drawing.Size(172, 22);
 			this.sizeComboBox.TabIndex = 1;
-			this.sizeComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+			this.sizeComboBox.SelectedIndexChanged += new System.EventHandler(this.sizeComboBox_SelectedIndexChanged);
 			// 
 			// comboBox3
 			// 
@@ -165,7 +165,7 @@ namespace App.Sizing
 			this.targetRegionComboBox.Name = "comboBox3";
 			this.targetRegionComboBox.Size = new System.Drawing.Size(172, 22);
 			this.targetRegionComboBox.TabIndex = 2;
-			this.targetRegionComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox3_SelectedIndexChanged);
+			this.targetRegionComboBox.SelectedIndexChanged += new System.EventHandler(this.targetRegionComboBox_SelectedIndexChanged);
 			// 
 			// textBox1
 			// 

@@ -66,7 +66,7 @@ namespace App.Sizing
       }
       private void InitializeComponent()
       {             
-       ComponentResourceManager h = new ComponentResourceManager(typeof(TorqueConverterForm));
+       ComponentResourceManager resources = new ComponentResourceManager(typeof(TorqueConverterForm));
        this.mainMenu = new MainMenu ();                   
        this.closeMenuItem = new MenuItem();
        this.menuMenuItem = new MenuItem();  
@@ -218,7 +218,7 @@ namespace App.Sizing
        this.roundingComboBox.Size = new System.Drawing.Size(148, 22);
        this.roundingComboBox.TabIndex = 9;
        this.roundingComboBox.SelectedIndexChanged += new System.EventHandler(this.OnRoundingChanged);
-       this.headerPictureBox.Image = (Image)h.GetObject("pictureBox1.Image");
+       this.headerPictureBox.Image = (Image)resources.GetObject("pictureBox1.Image");
        this.headerPictureBox.Location = new System.Drawing.Point(0, 0);
        this.headerPictureBox.Name = "pictureBox1";
        this.headerPictureBox.Size = new System.Drawing.Size(240, 40);
@@ -226,7 +226,7 @@ namespace App.Sizing
        this.roundingLabel.Name = "label6";
        this.roundingLabel.Size = new System.Drawing.Size(79, 20);
        this.roundingLabel.Text = "Округление:";                            
-       this.footerPictureBox.Image = (Image)h.GetObject("pictureBox2.Image");
+       this.footerPictureBox.Image = (Image)resources.GetObject("pictureBox2.Image");
        this.footerPictureBox.Location = new System.Drawing.Point(0, 181);
        this.footerPictureBox.Name = "pictureBox2";
        this.footerPictureBox.Size = new System.Drawing.Size(240, 113);
@@ -248,7 +248,7 @@ namespace App.Sizing
        this.Controls.Add(this.valueLabel);
        this.Controls.Add(this.fromUnitComboBox);
        this.Controls.Add(this.fromLabel);
-       this.Icon = ((System.Drawing.Icon)h.GetObject("$this.Icon"));
+       this.Icon = ((System.Drawing.Icon)resources.GetObject("$this.Icon"));
        this.Location = new System.Drawing.Point(0, 0);
        this.Menu = this.mainMenu;
        this.MinimizeBox = false;
