@@ -88,7 +88,6 @@ namespace App.Sizing
 			bool valid;
 			
 			bool flag = false;
-			// rule 1 handled by regex
 			bool onlyDigits = true;
 			System.String decimalSeparator;
 			System.Globalization.NumberFormatInfo format = System.Globalization.NumberFormatInfo.CurrentInfo;

@@ -262,16 +262,16 @@ namespace App.Sizing
 			// 
 			// clothesComboBox
 			// 
-			this.clothesComboBox.Items.Add((object) "Женская одежда");
-			this.clothesComboBox.Items.Add((object) "Женское белье");
-			this.clothesComboBox.Items.Add((object) "Женская обувь");
-			this.clothesComboBox.Items.Add((object) "Мужская верхняя одежда и костюмы");
-			this.clothesComboBox.Items.Add((object) "Мужские рубашки");
-			this.clothesComboBox.Items.Add((object) "Мужское белье");
-			this.clothesComboBox.Items.Add((object) "Мужские носки");
-			this.clothesComboBox.Items.Add((object) "Мужская обувь");
-			this.clothesComboBox.Items.Add((object) "Детская одежда");
-			this.clothesComboBox.Items.Add((object) "Детская обувь");
+			this.clothesComboBox.Items.Add("Женская одежда");
+			this.clothesComboBox.Items.Add("Женское белье");
+			this.clothesComboBox.Items.Add("Женская обувь");
+			this.clothesComboBox.Items.Add("Мужская верхняя одежда и костюмы");
+			this.clothesComboBox.Items.Add("Мужские рубашки");
+			this.clothesComboBox.Items.Add("Мужское белье");
+			this.clothesComboBox.Items.Add("Мужские носки");
+			this.clothesComboBox.Items.Add("Мужская обувь");
+			this.clothesComboBox.Items.Add("Детская одежда");
+			this.clothesComboBox.Items.Add("Детская обувь");
 			this.clothesComboBox.Location = new System.Drawing.Point(65, 46);
 			this.clothesComboBox.Name = "comboBox1";
 			this.clothesComboBox.Size = new System.Drawing.Size(172, 22);

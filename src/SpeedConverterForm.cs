@@ -147,8 +147,7 @@ namespace App.Sizing
 			// If no rounding entry is selected, SelectedIndex is -1, no case matches, and the
 			// value is rounded to a whole number.
 			int decimals = 0;
-			int selectedIndex = this.roundingComboBox.SelectedIndex;
-			switch (selectedIndex)
+			switch (this.roundingComboBox.SelectedIndex)
 			{
 				case 0:
 					decimals = 0;
@@ -174,8 +173,7 @@ namespace App.Sizing
 			// The source index picks the UnitConverter method and the target index is passed
 			// straight through. The item order in both combo boxes must therefore stay in step
 			// with those methods.
-			int selectedIndex2 = this.fromComboBox.SelectedIndex;
-			switch (selectedIndex2)
+			switch (this.fromComboBox.SelectedIndex)
 			{
 				case 0:
 					// Math.Round uses banker's rounding, so with 0 decimals 2.5 gives 2 and 3.5

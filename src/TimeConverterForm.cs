@@ -348,8 +348,7 @@ namespace App.Sizing
 			// An unselected rounding box gives 0 decimals. Index 5 maps to 15, the most Math.Round
 			// allows.
 			int decimals = 0;
-			int selectedIndex = this.roundingComboBox.SelectedIndex;
-			switch (selectedIndex)
+			switch (this.roundingComboBox.SelectedIndex)
 			{
 				case 0:
 					decimals = 0;
@@ -372,8 +371,7 @@ namespace App.Sizing
 			}
 			// Source indexes 0 to 7 map to the eight ConvertFrom methods in list order. Reordering
 			// the items would change which method runs.
-			int selectedIndex2 = this.fromComboBox.SelectedIndex;
-			switch (selectedIndex2)
+			switch (this.fromComboBox.SelectedIndex)
 			{
 				case 0:
 					// With 0 decimals, banker's rounding applies here too, so 0.5 rounds to 0 and

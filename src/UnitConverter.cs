@@ -16,7 +16,6 @@ namespace App.Sizing
         private ErrorReporter errorHandler;
         private string conversionText = "";
         private string divisorText = "";
-        private string extraText = "";
         /// <summary>
         /// Every conversion reloads this from the parser before it builds a constant, so a change
         /// of separator between calls takes effect on the next call.
@@ -85,12 +84,11 @@ namespace App.Sizing
         }
 
         /// <summary>
-        /// The mass methods share one index list from 0 to 18 (0x10, 0x11 and 0x12 are 16, 17 and
-        /// 18). Each method has one identity case that marks its own unit: 0 here, 1 in
-        /// ConvertFromGrams, 2 in ConvertFromKilograms, 3 in ConvertFromCentners, 4 in
-        /// ConvertFromLongHundredweights, 5 in ConvertFromShortHundredweights, 6 in
-        /// ConvertFromTonnes, 7 in ConvertFromLongTons, 8 in ConvertFromShortTons. An index outside
-        /// the list returns the previous result.
+        /// The mass methods share one index list from 0 to 18. Each method has one identity case
+        /// that marks its own unit: 0 here, 1 in ConvertFromGrams, 2 in ConvertFromKilograms, 3 in
+        /// ConvertFromCentners, 4 in ConvertFromLongHundredweights, 5 in
+        /// ConvertFromShortHundredweights, 6 in ConvertFromTonnes, 7 in ConvertFromLongTons, 8 in
+        /// ConvertFromShortTons. An index outside the list returns the previous result.
         /// </summary>
         public double ConvertFromMilligrams(int targetUnit, string text)
         {
@@ -171,16 +169,16 @@ namespace App.Sizing
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "64" + this.decimalSeparator + "8";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.result = this.inputValue / 6350000.0;
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.result = this.inputValue / 200.0;
                         break;
                 }
@@ -281,16 +279,16 @@ namespace App.Sizing
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "0" + this.decimalSeparator + "0648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.result = this.inputValue / 6350.0;
                         break;
 
-                    case 0x12:
+                    case 18:
                         // The trailing zero does not change the value: this reads as 0.2, so 1
                         // gives 5.
                         this.conversionText = "0" + this.decimalSeparator + "200";
@@ -447,18 +445,18 @@ namespace App.Sizing
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "0" + this.decimalSeparator + "0000648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         // 12.7 gives 2.
                         this.conversionText = "6" + this.decimalSeparator + "35";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         // This reads as 0.0002, so 0.001 gives 5.
                         this.conversionText = "0" + this.decimalSeparator + "0002";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
@@ -585,19 +583,19 @@ namespace App.Sizing
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "1" + this.decimalSeparator + "016";
                         this.divisorText = "0" + this.decimalSeparator + "0000000648";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "1" + this.decimalSeparator + "016";
                         this.divisorText = "0" + this.decimalSeparator + "00635";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "1" + this.decimalSeparator + "016";
                         this.divisorText = "0" + this.decimalSeparator + "0000002";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
@@ -718,20 +716,20 @@ namespace App.Sizing
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "50" + this.decimalSeparator + "8";
                         this.divisorText = "0" + this.decimalSeparator + "0000648";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "50" + this.decimalSeparator + "8";
                         this.divisorText = "6" + this.decimalSeparator + "35";
                         // 1 gives 50.8 / 6.35 = 8.
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "50" + this.decimalSeparator + "8";
                         this.divisorText = "0" + this.decimalSeparator + "0002";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
@@ -849,20 +847,20 @@ namespace App.Sizing
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "45" + this.decimalSeparator + "36";
                         this.divisorText = "0" + this.decimalSeparator + "0000648";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "45" + this.decimalSeparator + "36";
                         this.divisorText = "6" + this.decimalSeparator + "35";
                         // 1 gives 45.36 / 6.35 ≈ 7.1433.
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "45" + this.decimalSeparator + "36";
                         this.divisorText = "0" + this.decimalSeparator + "0002";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
@@ -969,17 +967,17 @@ namespace App.Sizing
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "0" + this.decimalSeparator + "000000648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "0" + this.decimalSeparator + "0635";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "0" + this.decimalSeparator + "000002";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
@@ -1089,17 +1087,17 @@ namespace App.Sizing
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "0" + this.decimalSeparator + "0000000648";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "0" + this.decimalSeparator + "00635";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "0" + this.decimalSeparator + "0000002";
                         this.result = this.inputValue / Convert.ToDouble(this.conversionText);
                         break;
@@ -1217,19 +1215,19 @@ namespace App.Sizing
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x10:
+                    case 16:
                         this.conversionText = "0" + this.decimalSeparator + "907";
                         this.divisorText = "0" + this.decimalSeparator + "0000000648";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x11:
+                    case 17:
                         this.conversionText = "0" + this.decimalSeparator + "907";
                         this.divisorText = "0" + this.decimalSeparator + "00635";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
                         break;
 
-                    case 0x12:
+                    case 18:
                         this.conversionText = "0" + this.decimalSeparator + "907";
                         this.divisorText = "0" + this.decimalSeparator + "0000002";
                         this.result = (this.inputValue * Convert.ToDouble(this.conversionText)) / Convert.ToDouble(this.divisorText);
