@@ -61,14 +61,14 @@ namespace App.Sizing
 		/// Returns 0.0 for an empty string, a null, or text the current culture cannot parse;
 		/// failures are silent because IgnoreParseError does nothing.
 		/// </summary>
-		public double ParseDouble (System.String path)
+		public double ParseDouble (System.String text)
 		{
 			double result = 0.0;
 			try
 			{
-				if (path != "")
+				if (text != "")
 				{
-					result = System.Convert.ToDouble (path);
+					result = System.Convert.ToDouble (text);
 				}
 			}
 			catch
@@ -81,60 +81,60 @@ namespace App.Sizing
 		/// <summary>
 		/// Returns false for a key to accept and true to reject, so it fits
 		/// KeyPressEventArgs.Handled. Accepted: a digit, backspace, minus, and the culture's
-		/// decimal separator only while s does not already contain one.
+		/// decimal separator only while text does not already contain one.
 		/// </summary>
-		public bool IsNumericKey (System.String s, System.Windows.Forms.KeyPressEventArgs e)
+		public bool IsNumericKey (System.String text, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			bool valid;
+			bool rejected;
 			
-			bool flag = false;
-			bool onlyDigits = true;
+			bool hasSeparator = false;
+			bool accepted = true;
 			System.String decimalSeparator;
 			System.Globalization.NumberFormatInfo format = System.Globalization.NumberFormatInfo.CurrentInfo;
 			decimalSeparator = format.NumberDecimalSeparator.ToString ();
 
-			onlyDigits = System.Text.RegularExpressions.Regex.IsMatch (e.KeyChar.ToString (), "[0-9]");
+			accepted = System.Text.RegularExpressions.Regex.IsMatch (e.KeyChar.ToString (), "[0-9]");
 
-			for (int i = 0; i < s.Length; i++)
+			for (int i = 0; i < text.Length; i++)
 			{
-				if (s[i] == System.Convert.ToChar (decimalSeparator))
+				if (text[i] == System.Convert.ToChar (decimalSeparator))
 				{
-					flag = true;
+					hasSeparator = true;
 					break;
 				}
 				else
 				{
-					flag = false;
+					hasSeparator = false;
 				}
 			}
 
-			if (e.KeyChar == System.Convert.ToChar (decimalSeparator) && (!(flag)))
+			if (e.KeyChar == System.Convert.ToChar (decimalSeparator) && (!(hasSeparator)))
 			{
-				onlyDigits = true;
+				accepted = true;
 			}
 
 			// 8 ("BackSpace")
 			if (e.KeyChar == 8)
 			{
-				onlyDigits = true;
+				accepted = true;
 			}
 
 			// -
 			if (e.KeyChar == 45)
 			{
-				onlyDigits = true;
+				accepted = true;
 			}
 			
-			if (onlyDigits)
+			if (accepted)
 			{
-				valid = false;
+				rejected = false;
 			}
 			else
 			{
-				valid =  true;
+				rejected =  true;
 			}
 
-			return valid;
+			return rejected;
 		}
 
 		public System.String GetDecimalSeparator ()
@@ -148,7 +148,7 @@ namespace App.Sizing
 		/// give 1.5. "1.234,5" gets two separators and fails, as do empty or null input; failures
 		/// show error 103 and return 0.0.
 		/// </summary>
-		public static double ParseAmount (System.String s)
+		public static double ParseAmount (System.String text)
 		{
 			double result = 0.0;
 			System.String normalized = "";
@@ -158,15 +158,15 @@ namespace App.Sizing
 				System.Globalization.NumberFormatInfo format = System.Globalization.NumberFormatInfo.CurrentInfo;
 				System.String decimalSeparator = format.NumberDecimalSeparator.ToString ();
 
-				for (int i = 0; i < s.Length; i ++)
+				for (int i = 0; i < text.Length; i ++)
 				{
-					if (s[i] == '.' || s[i] == ',')
+					if (text[i] == '.' || text[i] == ',')
 					{
 						normalized += decimalSeparator;
 					}
 					else
 					{
-						normalized += s[i].ToString ();
+						normalized += text[i].ToString ();
 					}
 				}
 			
