@@ -9,7 +9,7 @@ using System.ComponentModel;
 namespace App.Sizing
 {
     /// <summary>
-    /// A shirt collar size picker built like the clothing control. Its result text comes from
+    /// A children's shoe size picker built like the clothing control. Its result text comes from
     /// UnitConverter.GetRangeLabel.
     /// </summary>
     public class ShirtSizeControl : System.Windows.Forms.UserControl
